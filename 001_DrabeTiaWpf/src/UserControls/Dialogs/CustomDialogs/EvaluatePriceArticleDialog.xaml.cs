@@ -1,0 +1,21 @@
+using DrabeTia.Core.ViewModels;
+using DrabeTia.Core.ViewModels.Dialogs;
+using System.Windows.Controls;
+
+namespace DrabeTia.Wpf.UserControls.Dialogs.CustomDialogs
+{
+    /// <summary>
+    /// Interaction logic for EvaluatePriceArticleDialog.xaml
+    /// </summary>
+    public partial class EvaluatePriceArticleDialog : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent creates the XAML-declared controls; this constructor holds no other
+        /// logic.
+        /// </summary>
+        public EvaluatePriceArticleDialog()
+        {
+            InitializeComponent();
+        }
+    }
+}

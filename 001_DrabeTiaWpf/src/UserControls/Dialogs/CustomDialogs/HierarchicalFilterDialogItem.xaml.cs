@@ -1,0 +1,22 @@
+using DrabeTia.Core.ViewModels;
+using DrabeTia.Core.ViewModels.Filter;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace DrabeTia.Wpf.UserControls.Dialogs.CustomDialogs
+{
+    /// <summary>
+    /// Interaction logic for HierarchicalFilterDialogItem.xaml
+    /// </summary>
+    public partial class HierarchicalFilterDialogItem : UserControl
+    {
+        /// <summary>
+        /// InitializeComponent creates the XAML-declared controls; this constructor holds no other
+        /// logic at all.
+        /// </summary>
+        public HierarchicalFilterDialogItem()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DrabeTia.Core.Models;
+
+public enum SupplierPosition
+{
+    /// <summary>
+    /// Used with FindSupplierContact to pick the contact role.
+    /// </summary>
+    PurchaserContact,
+    SupplierContact,
+    AuthorizedSupplier
+}

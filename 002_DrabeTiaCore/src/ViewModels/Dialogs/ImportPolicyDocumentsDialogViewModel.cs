@@ -1,0 +1,27 @@
+using DrabeTia.Core.DocumentHandling.Common;
+using DrabeTia.Core.Localization;
+using DrabeTia.Core.Models;
+using DrabeTia.Core.ViewModels.PTViewModels;
+
+namespace DrabeTia.Core.ViewModels.Dialogs
+{
+	/// <summary>
+	/// Policy variant of the import dialog; it only supplies the title and the document type that
+	/// is passed to every file import.
+	/// </summary>
+	public sealed class ImportPolicyDocumentsDialogViewModel : ImportTextDocumentsDialogViewModel
+	{
+		public override LocString Title => LocStrings.ImportPoliciesDialogBox_Title;
+
+
+		// --
+		protected override DocumentsIOOptions DocumentType => DocumentsIOOptions.Policy;
+		// --
+
+
+		public ImportPolicyDocumentsDialogViewModel(ref PTProcurementProjectViewModel aProject) : base(ref aProject)
+		{
+
+		}
+	}
+}

@@ -1,0 +1,24 @@
+namespace DrabeTia.Testdata
+{
+    public class RootInitLock
+    {
+        private static RootInitLock _instance;
+
+        // Having a single instance of the root means that we can have a single static object to lock around
+        public static object LockObject
+        {
+            get
+            {
+                // The instance is created lazily without a lock, so callers that reach this first
+                // from several threads at once could each create one.
+                if (_instance == null) { _instance = new(); }
+                return _instance._lockObject;
+            }
+        }
+
+        private object _lockObject = new();
+
+        private RootInitLock()
+        { }
+    }
+}
