@@ -26,7 +26,7 @@ namespace DrabeTia.Core.Cryptography
 
             if (anAlphabet.Length != 58)
             {
-                Throw<ArgumentException>(this, LocStrings.Exception_InvalidArgument);
+                this.Throw<ArgumentException>(LocStrings.Exception_InvalidArgument);
             }
 
             Alphabet = anAlphabet;
@@ -35,7 +35,7 @@ namespace DrabeTia.Core.Cryptography
 
         public string Encode(byte[] someBytes)
         {
-            if (someBytes == null) { Throw<ArgumentNullException>(this, LocStrings.Exception_NullReference); }
+            if (someBytes == null) { this.Throw<ArgumentNullException>(LocStrings.Exception_NullReference); }
             if (someBytes.Length == 0) { return string.Empty; }
 
             var intValue = (BigInteger)someBytes[0];
@@ -70,7 +70,7 @@ namespace DrabeTia.Core.Cryptography
             for (int i = 0; i < aString.Length; i++)
             {
                 int letter = this.Alphabet.IndexOf(aString[i]);
-                if (letter < 0) { Throw<FormatException>(this, LocStrings.Exception_InvalidArgument); }
+                if (letter < 0) { this.Throw<FormatException>(LocStrings.Exception_InvalidArgument); }
 
                 intValue = (intValue * _base) + letter;
             }

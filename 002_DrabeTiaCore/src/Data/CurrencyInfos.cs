@@ -41,6 +41,13 @@ namespace DrabeTia.Core.Data
             _culture = aCulture;
         }
 
+        public string GetCode() => _code;
+        public string GetName() => _name;
+        public int GetNumber() => _number;
+        public LocString GetNameLocalized() => _nameLocalized;
+        public string GetSymbol() => _symbol;
+        public CultureInfo GetCulture() => _culture;
+
         /// <summary>
         /// Each entry is built once, when CurrencyInfo is first used, and all lookups below search
         /// this list in order. A currency that has a nested class but no entry here can never be

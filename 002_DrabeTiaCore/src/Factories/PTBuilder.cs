@@ -363,9 +363,12 @@ namespace DrabeTia.Core.Factories
         public virtual PTDocumentModel CreateInProject_DocumentOrPriceList(ref PTProcurementProject aProject, EPTTypes aDocumentType, CultureInfo aDocumentLanguage)
         {
             var newDocument = CreateDocumentOrPriceList(ref aProject, aDocumentType, aDocumentLanguage);
-            aProject.DocumentsAndPriceLists.ListData.Add(newDocument);
+            AddToProject_DocumentOrPriceList(ref aProject, newDocument);
             return newDocument;
         }
+
+        public virtual void AddToProject_DocumentOrPriceList(ref PTProcurementProject aProject, PTDocumentModel aDocument)
+            => aProject.DocumentsAndPriceLists.ListData.Add(aDocument);
 
         public virtual PTDocumentModel CreateFunctionalDemandDocument(ref PTProcurementProject aProject, CultureInfo aDocumentLanguage = null)
             => CreateDocumentOrPriceList(ref aProject, EPTTypes.FunctionalDemandDocument, aDocumentLanguage);

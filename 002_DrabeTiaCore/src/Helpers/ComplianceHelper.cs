@@ -212,7 +212,7 @@ namespace DrabeTia.Core.Helpers
         public string GetImportanceLevel(in PTProcurementProject aProject, PTDemandModel aDemand, CultureInfo aCulture)
         {
             ILanguageManager lang = _root.LanguageManager;
-            ApplicationSettings set = _root.ApplicationViewModel.AppSettings;
+            ViewModels.AppSettingsViewModel set = _root.ApplicationViewModel.AppSettings;
 
             string complianceImportancy = lang.Resolve(LocStrings.Exception_UnknownComplianceType);
             // Matching below compares localized strings, so ConvertCompliance and these Resolve

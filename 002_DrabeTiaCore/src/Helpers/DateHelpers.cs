@@ -27,7 +27,7 @@ namespace DrabeTia.Core.Helpers
         /// Unset dates (DateTime.MinValue) return an empty string instead of a formatted default
         /// date.
         /// </summary>
-        public static string ConvertDateTimeToString(DateTime aDate, string aFormat)
+        public static string ConvertDateTimeToString(this DateTime aDate, string aFormat)
         {
             if (aDate <= DateTime.MinValue)
             {

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Input;
 using Microsoft.Win32;
-using DrabeTia.Core.Data.Configurations;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
 using DrabeTia.Core.ViewModels;

@@ -7,20 +7,6 @@ using DrabeTia.Core.Models;
 
 namespace DrabeTia.Core.Helpers
 {
-    public interface IModelMethods
-    {
-        IRoot Root { set; }
-
-        /// <summary>
-        /// Get reference to a PTModel in a list, determined by the provided section string.
-        /// </summary>
-        /// <param name="aListModel"></param>
-        /// <param name="aSectionNumber"></param>
-        /// <returns></returns>
-        
-        IPTModelBase GetPTModelBySectionNumber(IPTListModel aListModel, string aSectionNumber);
-    }
-
     /// <summary>
     /// Simplification methods for the models.
     /// </summary>

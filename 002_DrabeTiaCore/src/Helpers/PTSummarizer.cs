@@ -72,7 +72,7 @@ namespace DrabeTia.Core.Helpers
             PTSummarizerPriceList<PTDocumentModel> priceListSummarizer = null;
             if (priceListsHasApplicabelDocuments)
             {
-                priceListSummarizer = new PTSummarizerPriceList<PTDocumentModel>(_root, applicableAndPriceLists);
+                priceListSummarizer = new PTSummarizerPriceList<PTDocumentModel>(_root, applicableAndPriceLists, -1);
                 priceListSummarizer.PrepareScoreCalculation(aProject);
             }
 
@@ -88,7 +88,7 @@ namespace DrabeTia.Core.Helpers
 
                     if (documentsHasApplicabelDocuments)
                     {
-                        var demandsSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableAndMandatoryDocuments);
+                        var demandsSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableAndMandatoryDocuments, -1);
 
                         var docsDemandScore = demandsSummarizer.CalculateScore(company, documentsSumOfDocumentWeight);
                         totalPctScore += docsDemandScore;
@@ -98,7 +98,7 @@ namespace DrabeTia.Core.Helpers
 
                     if (functionalDemandsHasApplicabelDocuments)
                     {
-                        var demandsSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableAndOptionalDocuments);
+                        var demandsSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableAndOptionalDocuments, -1);
 
                         var demandsDemandScore = demandsSummarizer.CalculateScore(company, functionalDemandsSumOfDocumentWeight);
                         totalPctScore += demandsDemandScore;
@@ -132,7 +132,7 @@ namespace DrabeTia.Core.Helpers
             if (applicableActiveDocuments.Count > 0)
             {
                 var sumOfDocumentWeight = _totalSetWeightDemands;
-                var demandSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableActiveDocuments);
+                var demandSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableActiveDocuments, -1);
                 demandSummarizer.CalculateWeight(sumOfDocumentWeight);
             }
 
@@ -142,7 +142,7 @@ namespace DrabeTia.Core.Helpers
             {
                 var sumOfDocumentWeight = _totalSetWeightFunctionalDemands; 
 
-                var demandSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableFunctionalDemandDocumentsAsList);
+                var demandSummarizer = new PTSummarizerDemands<PTDocumentModel>(_root, applicableFunctionalDemandDocumentsAsList, -1);
                 demandSummarizer.CalculateWeight(sumOfDocumentWeight);
             }
 
@@ -151,7 +151,7 @@ namespace DrabeTia.Core.Helpers
             if (applicablePriceListDocumentsAsList.Count > 0)
             {
                 var sumOfDocumentWeight = _totalSetWeightPriceLists;
-                var demandSummarizer = new PTSummarizerPriceList<PTDocumentModel>(_root, applicablePriceListDocumentsAsList);
+                var demandSummarizer = new PTSummarizerPriceList<PTDocumentModel>(_root, applicablePriceListDocumentsAsList, -1);
                 demandSummarizer.CalculateWeight(sumOfDocumentWeight);
             }
         }

@@ -238,7 +238,7 @@ namespace DrabeTia.Core.Helpers
                 foreach (var tmpSummary in _subSums)
                 {
                     double NormalizedSectionWeight;
-                    if (tmpSummary.WeightRecalculation == EWeightRecalculation.WeightFromSubtreeTotal)
+                    if (tmpSummary.WeightRecalculation == EWeightRecalculation.Implicit)
                     {
                         // Implicit sections share the remaining 1 - explicit in proportion to
                         // their raw weight, measured against TotalOriginalWeight - k.

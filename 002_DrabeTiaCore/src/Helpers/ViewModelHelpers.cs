@@ -11,6 +11,7 @@ namespace DrabeTia.Core.Helpers
     using System.Threading.Tasks;
 
     using JetBrains.Annotations;
+    using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 
     using DrabeTia.Core.Data;
     using DrabeTia.Core.DocumentHandling;
@@ -338,7 +339,7 @@ namespace DrabeTia.Core.Helpers
         /// </summary>
         /// <param name="someSelectedItems">The currently selected items.</param>
         [NotNull]
-        public static List<object> GetOptimizedSelection(IList someSelectedItems)
+        public static List<object> GetOptimizedSelection(this IList someSelectedItems)
         {
             var tmpNewRemoveCandidates = new List<object>();
             // Only ViewModelBase items can be kept. Other objects are dropped from the result.

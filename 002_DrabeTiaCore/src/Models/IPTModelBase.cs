@@ -2,7 +2,6 @@ using DrabeTia.Core.Interfaces;
 using DrabeTia.Core.Models;
 using DrabeTia.Core.ViewModels;
 using DrabeTia.Core.ViewModels.PTViewModels;
-using DrabeTia.Core.ViewModels.SnapshotTop;
 using Newtonsoft.Json;
 
 namespace DrabeTia.Core.Models;

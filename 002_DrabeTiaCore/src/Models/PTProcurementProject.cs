@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using DrabeTia.Core.Attachments;
 using DrabeTia.Core.Models.MetaInfo;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using DrabeTia.Core.Attachments;
 using DrabeTia.Core.Interfaces;
 using DrabeTia.Core.Localization;
 using System;

@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using LiveCharts;
 using DrabeTia.Core.Interfaces;
 
 namespace DrabeTia.Core.Models

@@ -14,9 +14,6 @@ using DrabeTia.Core.ViewModels.PTViewModels;
 using System.Runtime.CompilerServices;
 using DrabeTia.Core.DocumentHandling;
 using DrabeTia.Core.DocumentHandling.Common;
-using DrabeTia.Core.DocumentHandling.Exceptions;
-using DrabeTia.Core.Validation;
-using DrabeTia.Core.Controllers;
 
 namespace DrabeTia.Core.ViewModels
 {

@@ -368,10 +368,10 @@ namespace DrabeTia.Core.ViewModels
                 // sub-scores.
                 foreach (PTRespondingCompanyViewModel rcvm in _currentProject.RespondingCompanies)
                 {
-                    rcvm.Scores.NotifyPropertyChangedTEMP(nameof(PTRespondingCompanyScoreSummeriesViewModel.AreAllMandatoryDemandsMet));
+                    rcvm.Scores.NotifyPropertyChangedTEMP(nameof(PTCompanyScoreViewModel.AreAllMandatoryDemandsMet));
                 }
 
-                _currentProject.TenderResultsSettings.NotifyPropertyChangedTEMP(nameof(PTTenderResultsSettingsViewModel.DCN_Summary));
+                _currentProject.TenderResultsSettings.NotifyPropertyChangedTEMP(nameof(PTTenderResultsViewModel.DCN_Summary));
                 // Recalculated scores count as unsaved changes.
                 CurrentProject.InvalidateSaveState();
             }
@@ -440,7 +440,7 @@ namespace DrabeTia.Core.ViewModels
             {
                 // Both changes affect the window title: the name itself or the trailing "*".
                 case nameof(PTProcurementProjectViewModel.ProjectName):
-                case nameof(PTViewModelBase.HasPendingChanges):
+                case nameof(PTProcurementProjectViewModel.HasPendingChanges):
                     NotifyPropertyChanged(nameof(ProjectName));
                     break;
             }

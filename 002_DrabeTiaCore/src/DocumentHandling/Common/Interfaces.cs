@@ -1,6 +1,5 @@
 using NPOI.SS.Formula.Functions;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.ViewModels.FilterViewModels;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using DrabeTia.Core.ViewModels.Proxies;
 using System;
@@ -114,5 +113,6 @@ namespace DrabeTia.Core.DocumentHandling.Common
         PolicyTemplate = 32,
         PriceLists = 64,
         PriceListTemplate = 128,
+        Chapters = 256,
     }
 }

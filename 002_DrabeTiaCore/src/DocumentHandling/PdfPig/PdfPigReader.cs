@@ -13,7 +13,6 @@ using DrabeTia.Core.Managers.IO;
 using DrabeTia.Core.Models;
 using DrabeTia.Core.Models.MetaInfo;
 using DrabeTia.Core.Models.Old;
-using DrabeTia.Core.Models.Service;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using DrabeTia.Core.ViewModels.Proxies;
 using System;
@@ -112,7 +111,7 @@ namespace DrabeTia.Core.DocumentHandling.PdfPig
             _chapters = new List<HeadingObject>();
             // The document itself sits at index 0 of _chapters with level 0, and the trimming
             // loops keep it there.
-            _currentChapterObject = new HeadingObject(level: 0, title: documentTitle, ptObject: _document, false);
+            _currentChapterObject = new HeadingObject(aHeadingLevel: 0, aTitle: documentTitle, aPTObject: _document, false);
             _prevLocalChapterObject = _currentChapterObject;
             _chapters.Add(_currentChapterObject);
             // This runs before _currentChapter is set below, so it gets the chapter from the
@@ -130,7 +129,7 @@ namespace DrabeTia.Core.DocumentHandling.PdfPig
             _currentChapter = Root.PTBuilder.CreateChapter(ref _project);
             _currentChapter.MetaInfo.Add(new StringMetaInfo() { MetaName = "ImportChapterLevel", Value = _commonTextParsingHelper.PrintChapterLevel(_headingLevel) });
             _currentChapter.Title = extraction.Title;
-            _currentChapterObject = new HeadingObject(level: _currentHeadingLevel, title: extraction.Title, ptObject: _currentChapter, false);
+            _currentChapterObject = new HeadingObject(aHeadingLevel: _currentHeadingLevel, aTitle: extraction.Title, aPTObject: _currentChapter, false);
             _outData = _outData ?? "";
             _tableTitle = _tableTitle ?? "";
             // This moves to level 1, so page chapters increment _headingLevel[0]. It also makes
@@ -212,7 +211,7 @@ namespace DrabeTia.Core.DocumentHandling.PdfPig
                 // The counter runs over the whole document. With level array 3 and counter 7, the
                 // meta value is the printed level plus ".7".
                 _demandCounter++;
-                var aDemand = Root.PTBuilder.CreateDemand(ref _project, aFoundDemand, aDemandAndComplianceType, descriptionContent: "", paragraphText: aParagraphText, _currentBodyElementIndex);
+                var aDemand = Root.PTBuilder.CreateDemand(ref _project, aFoundDemand, aDemandAndComplianceType, aDetailedDescription: "", aParagraph: aParagraphText, _currentBodyElementIndex);
                 aDemand.MetaInfo.Add(new StringMetaInfo() { MetaName = "ImportChapterLevel", Value = $"{_commonTextParsingHelper.PrintChapterLevel(_headingLevel)}.{_demandCounter}" });
         
               // At level 0 the demand goes straight into the document; otherwise it goes into the
@@ -232,7 +231,7 @@ namespace DrabeTia.Core.DocumentHandling.PdfPig
             _currentChapter = Root.PTBuilder.CreateChapter(ref _project);
             _currentChapter.MetaInfo.Add(new StringMetaInfo() { MetaName = "ImportChapterLevel", Value = _commonTextParsingHelper.PrintChapterLevel(_headingLevel) });
             _currentChapter.Title = aParagraphText;
-            _currentChapterObject = new HeadingObject(level: _currentHeadingLevel, title: aParagraphText, ptObject: _currentChapter, false);
+            _currentChapterObject = new HeadingObject(aHeadingLevel: _currentHeadingLevel, aTitle: aParagraphText, aPTObject: _currentChapter, false);
             _chapters.Add(_currentChapterObject);
 
             // Only the document and the newest chapter stay in the list, so each page chapter
@@ -267,7 +266,7 @@ namespace DrabeTia.Core.DocumentHandling.PdfPig
             _currentChapter.MetaInfo.Add(new StringMetaInfo() { MetaName = "ImportChapterLevel", Value = chapterIndex });
             _currentChapter.Title = aParagraphText;
 
-            _currentChapterObject = new HeadingObject(level: _currentHeadingLevel, title: aParagraphText, ptObject: _currentChapter, aTable);
+            _currentChapterObject = new HeadingObject(aHeadingLevel: _currentHeadingLevel, aTitle: aParagraphText, aPTObject: _currentChapter, aTable);
             _chapters.Add(_currentChapterObject);
             _document.ListData.Add(_currentChapter);
         }
@@ -298,7 +297,7 @@ namespace DrabeTia.Core.DocumentHandling.PdfPig
 
             _currentChapter.MetaInfo.Add(new StringMetaInfo() { MetaName = "ImportChapterLevel", Value = chapterIndex });
             _currentChapter.Title = aParagraphText;
-            _currentChapterObject = new HeadingObject(level: _currentHeadingLevel, title: aParagraphText, ptObject: _currentChapter, false);
+            _currentChapterObject = new HeadingObject(aHeadingLevel: _currentHeadingLevel, aTitle: aParagraphText, aPTObject: _currentChapter, false);
 
             bool foundCorrectPrevLocalChapterObject = false;
 
@@ -375,7 +374,7 @@ namespace DrabeTia.Core.DocumentHandling.PdfPig
                 _prevLocalChapterObject = _chapters[_chapters.Count -1];
                 _prevLocalChapter = (PTChapterModel)_prevLocalChapterObject.PTObject;
 
-                _currentChapterObject = new HeadingObject(level: _currentHeadingLevel, title: aParagraphText, ptObject: _currentChapter, aTable);
+                _currentChapterObject = new HeadingObject(aHeadingLevel: _currentHeadingLevel, aTitle: aParagraphText, aPTObject: _currentChapter, aTable);
                 _chapters.Add(_currentChapterObject);
                 _prevLocalChapter.ListData.Add(_currentChapter);
             } 

@@ -9,6 +9,7 @@ namespace DrabeTia.Core.Helpers.Json
     using System.Diagnostics.CodeAnalysis;
 
     using JetBrains.Annotations;
+    using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 
     using DrabeTia.Core.Interfaces;
 

@@ -3,6 +3,7 @@ namespace DrabeTia.Core.Helpers.Json
     using System.Diagnostics.CodeAnalysis;
 
     using JetBrains.Annotations;
+    using NotNullAttribute = JetBrains.Annotations.NotNullAttribute;
 
     using global::Newtonsoft.Json;
 

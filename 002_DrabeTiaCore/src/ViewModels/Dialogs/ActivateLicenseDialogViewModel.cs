@@ -64,8 +64,8 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 			// Activation stays disabled until both the activation code and the license key hold
 			// non-whitespace text.
 			ActivateLicenseCommand = new RelayCommand(
-				anExecute: ActivateLicenseAction,
-				aCanExecute: delegate
+				anExecuteAction: ActivateLicenseAction,
+				aCanExecuteAction: delegate
 				{
 					return !string.IsNullOrWhiteSpace(ActivationCode.Value) && !string.IsNullOrWhiteSpace(LicenseKey.Value);
 				});

@@ -100,8 +100,8 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 
 			CloseCommand = new RelayCommand(aCloseAction);
 			SaveCommand = new RelayCommand(
-				anExecute: SaveAction,
-				aCanExecute: () => HasPendingChanges);
+				anExecuteAction: SaveAction,
+				aCanExecuteAction: () => HasPendingChanges);
 		}
 
 		private void SetCompanyInfo(PTRespondingCompanyViewModel aCompanyResponse)

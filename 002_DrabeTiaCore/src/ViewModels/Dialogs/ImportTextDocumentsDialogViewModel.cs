@@ -159,19 +159,19 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 
 
 			// --
-			PTSelectablePhraseGroupProxy standardShallPhrasesContainer = new(Types.PhraseItemType.Shall, isCustom: false)
+			PTSelectablePhraseGroupProxy standardShallPhrasesContainer = new(Types.PhraseItemType.Shall, canModifyItems: false)
 			{
 				Parent = this
 			};
 			standardShallPhrasesContainer.Initialize(applicationViewModel.AppSettings.StandardSearchPhrases, selectedPhrasesIDs);
 
-			PTSelectablePhraseGroupProxy customShallPhrasesContainer = new(Types.PhraseItemType.Shall, isCustom: true)
+			PTSelectablePhraseGroupProxy customShallPhrasesContainer = new(Types.PhraseItemType.Shall, canModifyItems: true)
 			{
 				Parent = this
 			};
 			customShallPhrasesContainer.Initialize(applicationViewModel.AppSettings.CustomSearchPhrases, selectedPhrasesIDs);
 
-			PTSelectablePhraseGroupProxy projectShallPhrasesContainer = new(Types.PhraseItemType.Shall, isCustom: true)
+			PTSelectablePhraseGroupProxy projectShallPhrasesContainer = new(Types.PhraseItemType.Shall, canModifyItems: true)
 			{
 				Parent = this
 			};
@@ -207,19 +207,19 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 
 
 			// --
-			PTSelectablePhraseGroupProxy standardShouldPhrasesContainer = new(Types.PhraseItemType.Should, isCustom: false)
+			PTSelectablePhraseGroupProxy standardShouldPhrasesContainer = new(Types.PhraseItemType.Should, canModifyItems: false)
 			{
 				Parent = this
 			};
 			standardShouldPhrasesContainer.Initialize(applicationViewModel.AppSettings.StandardSearchPhrases, selectedPhrasesIDs);
 
-			PTSelectablePhraseGroupProxy customShouldPhrasesContainer = new(Types.PhraseItemType.Should, isCustom: true)
+			PTSelectablePhraseGroupProxy customShouldPhrasesContainer = new(Types.PhraseItemType.Should, canModifyItems: true)
 			{
 				Parent = this
 			};
 			customShouldPhrasesContainer.Initialize(applicationViewModel.AppSettings.CustomSearchPhrases, selectedPhrasesIDs);
 
-			PTSelectablePhraseGroupProxy projectShouldPhrasesContainer = new(Types.PhraseItemType.Should, isCustom: true)
+			PTSelectablePhraseGroupProxy projectShouldPhrasesContainer = new(Types.PhraseItemType.Should, canModifyItems: true)
 			{
 				Parent = this
 			};

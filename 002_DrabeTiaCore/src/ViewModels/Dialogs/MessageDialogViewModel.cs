@@ -81,7 +81,7 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 
 		private void OnButtonsChanged(object aSender, NotifyCollectionChangedEventArgs anEvent)
 		{
-			this.OnChildrenChangedHandler(aSender, anEvent);
+			ViewModelHelpers.OnChildrenChangedHandler(this, aSender, anEvent);
 		}
 	}
 }

@@ -2,7 +2,6 @@ using System.Text.Json.Serialization;
 using DrabeTia.Core.Models;
 using Newtonsoft.Json;
 using DrabeTia.Core.Models.AppSettings;
-using DrabeTia.Core.Services.IO.UserSettings;
 using DrabeTia.Core.Types;
 
 namespace DrabeTia.Core.ViewModels.PTViewModels

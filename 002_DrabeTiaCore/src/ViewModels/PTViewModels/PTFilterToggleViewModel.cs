@@ -68,7 +68,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
 
         #region Constructors
 
-        public PTFilterToggleViewModel(LocString aTitle, Filter aFilter, bool shouldActivateFilterOnSelected, PTFilterToggleViewModel[] someChildren = null)
+        public PTFilterToggleViewModel(LocString aTitle, Filter aFilter, bool shouldActivateFilterOnSelected = false, PTFilterToggleViewModel[] someChildren = null)
         {
             Title = aTitle;
             Filter = aFilter;

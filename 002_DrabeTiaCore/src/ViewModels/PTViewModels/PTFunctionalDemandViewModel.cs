@@ -5,7 +5,6 @@ using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
 using DrabeTia.Core.MVVM;
 using DrabeTia.Core.ViewModels.Proxies;
-using DrabeTia.Core.ViewModelValidityCheckers;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

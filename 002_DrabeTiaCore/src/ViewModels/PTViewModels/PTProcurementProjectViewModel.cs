@@ -1,4 +1,3 @@
-using DrabeTia.Core.ConstantsEnums;
 using DrabeTia.Core.Data;
 using DrabeTia.Core.DocumentHandling;
 using DrabeTia.Core.DocumentHandling.Common;
@@ -103,6 +102,12 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
         public Dictionary<string, PTDemandAndComplianceType> DemandAndComplianceTypes => this.Project.DemandAndComplianceTypes;
 
         public PTObservableCollection<PTRespondingCompanyViewModel> RespondingCompanies { get; } = new PTObservableCollection<PTRespondingCompanyViewModel>();
+
+        /// <summary>
+        /// The column titles preset for this project's functional demand template; null gives the
+        /// template's standard columns.
+        /// </summary>
+        public List<LocString> PresetActorCompanies { get; set; }
 
         public PTTenderResultsViewModel TenderResultsSettings { get; }
         public PTTenderEvaluationViewModel TenderEvaluationSettings { get; }

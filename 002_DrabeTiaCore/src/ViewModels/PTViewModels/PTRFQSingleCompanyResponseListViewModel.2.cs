@@ -96,7 +96,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
         /// <summary>
         /// This list has no parent view model.
         /// </summary>
-        public PTRFQSingleCompanyResponseListViewModel() : base(parent: null)
+        public PTRFQSingleCompanyResponseListViewModel() : base()
         {
             ResponseRevisions.CollectionChanged += (_, anEvent) =>
             {

@@ -200,7 +200,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                 new PTFilterToggleViewModel(LocStrings.DocumentType_FunctionalDemandDocument_Multi_Full,
                                             new ExcludeTypeAndDescendantsOfType<PTFunctionalDemandDocumentViewModel>
                                             { IsEnabled = false },
-                                            items:
+                                            someChildren:
                                             new[]
                                             {
                                                 new PTFilterToggleViewModel(LocStrings.DemandTable_TableOption_VeryImportant,
@@ -284,7 +284,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                                                 LocStrings.Error_Export_RevisionForm_Message,
                                                 anException);
                 }
-            }, filter: "Excel Workbook|*.xlsx|All Files|*.*", defaultExtension: ".xlsx");
+            }, aFilter: "Excel Workbook|*.xlsx|All Files|*.*", aDefaultExtension: ".xlsx");
         }
 
         /// <summary>

@@ -16,5 +16,12 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
         public DividedSummaryPerSupplierViewModel DividedSummaryPerSupplier { get; }
 
         public SegmentedSummaryPerSupplierViewModel SegmentedSummaryPerSupplier { get; }
+
+        public PTTenderResultsSummaryViewModel(PTTenderResultsViewModel aTenderResults)
+        {
+            _tenderResults = aTenderResults;
+            DividedSummaryPerSupplier = new DividedSummaryPerSupplierViewModel(aTenderResults) { Parent = this };
+            SegmentedSummaryPerSupplier = new SegmentedSummaryPerSupplierViewModel(aTenderResults) { Parent = this };
+        }
     }
 }

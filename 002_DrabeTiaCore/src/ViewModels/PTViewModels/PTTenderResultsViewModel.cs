@@ -7,7 +7,6 @@ using DrabeTia.Core.Data;
 using DrabeTia.Core.Data.Filters;
 using DrabeTia.Core.DocumentHandling;
 using DrabeTia.Core.DocumentHandling.Common;
-using DrabeTia.Core.Enums;
 using DrabeTia.Core.Factories;
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
@@ -80,6 +79,31 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
         public PTTenderResultsSummaryViewModel TenderResultsSummary { get; }
 
         #endregion
+
+        public PTTenderResultsViewModel(PTProcurementProjectViewModel aProject)
+        {
+            _project = aProject;
+
+            ExportAllResultsByTypeCommand = new AsyncRelayCommand<ResultExportTypes>(ExportAllResultsByTypeActionAsync);
+            ExportFilteredCompaniesResultsByTypeCommand = new AsyncRelayCommand<ResultExportTypes>(ExportFilteredCompaniesResultsByTypeActionAsync);
+            FilterSuppliersCommand = new RelayCommand(FilterSuppliersAction, CanFilterSuppliersAction);
+            FilterDemandsCommand = new RelayCommand(FilterDemandsAction);
+            FilterFunctionalDemandsCommand = new RelayCommand(FilterFunctionalDemandsAction);
+
+            FlatHierarchyDemandsProxy = new();
+            FlatHierarchyFunctionalDemandsProxy = new();
+            FlatHierarchyPriceListsProxy = new();
+            InitializeFlatHierarchyDemandsProxy();
+            InitializeFlatHierarchyFunctionalDemandsProxy();
+            InitializeFlatHierarchyPriceListsProxy();
+
+            FilteredRespondingCompanies = new PTListCollectionView(_project.RespondingCompanies);
+            RespondingCompanyFilters = new FilterCollection();
+            InitializeFilteredRespondingCompanies();
+            PropertyChangedEventManager.AddHandler(_project, OnRelatedPropertyChangedListener, nameof(_project.RespondingCompanies));
+
+            TenderResultsSummary = new PTTenderResultsSummaryViewModel(this) { Parent = this };
+        }
 
         #region Flat hierarchy proxies & initialization
 
@@ -367,20 +391,20 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                             _project);
 
                         root.DialogHelper.ShowSuccessfulFileSaveDialog(
-                            owner: windowViewModel,
-                            ioPath: aFilePath,
-                            title: LocStrings.Message_Export_Common_Complete_Title,
-                            text: LocStrings.Message_Export_Results_Demands_Message,
-                            caption: LocStrings.ResultSummary_Button_OpenResultsFile);
+                            aWindowVM: windowViewModel,
+                            aFilePath: aFilePath,
+                            aTitle: LocStrings.Message_Export_Common_Complete_Title,
+                            aMessage: LocStrings.Message_Export_Results_Demands_Message,
+                            anOpenFileButtonText: LocStrings.ResultSummary_Button_OpenResultsFile);
 
                     }
                     catch (System.IO.IOException exception)
                     {
                         root.DialogHelper.ShowError(
-                            owner: windowViewModel,
-                            title: LocStrings.Error_Export_Common_Title,
-                            text: LocStrings.Error_Export_Results_Demands_Message,
-                            exception: exception);
+                            aWindowVM: windowViewModel,
+                            aTitle: LocStrings.Error_Export_Common_Title,
+                            aMessage: LocStrings.Error_Export_Results_Demands_Message,
+                            anException: exception);
                     }
                 },
                 "Excel Workbook|*.xlsx|All Files|*.*",
@@ -408,19 +432,19 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                             aFilePath);
 
                         root.DialogHelper.ShowSuccessfulFileSaveDialog(
-                            owner: windowViewModel,
-                            ioPath: aFilePath,
-                            title: LocStrings.Message_Export_Common_Complete_Title,
-                            text: LocStrings.Message_Export_Results_FunctionalDemands_Message,
-                            caption: LocStrings.ResultSummary_Button_OpenResultsFile);
+                            aWindowVM: windowViewModel,
+                            aFilePath: aFilePath,
+                            aTitle: LocStrings.Message_Export_Common_Complete_Title,
+                            aMessage: LocStrings.Message_Export_Results_FunctionalDemands_Message,
+                            anOpenFileButtonText: LocStrings.ResultSummary_Button_OpenResultsFile);
                     }
                     catch (System.IO.IOException exception)
                     {
                         root.DialogHelper.ShowError(
-                            owner: windowViewModel,
-                            title: LocStrings.Error_Export_Common_Title,
-                            text: LocStrings.Error_Export_Results_FunctionalDemands_Message,
-                            exception: exception);
+                            aWindowVM: windowViewModel,
+                            aTitle: LocStrings.Error_Export_Common_Title,
+                            aMessage: LocStrings.Error_Export_Results_FunctionalDemands_Message,
+                            anException: exception);
                     }
                 },
                 "Excel Workbook|*.xlsx|All Files|*.*",
@@ -450,19 +474,19 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                             aFilePath);
 
                         root.DialogHelper.ShowSuccessfulFileSaveDialog(
-                            owner: windowViewModel,
-                            ioPath: aFilePath,
-                            title: LocStrings.Message_Export_Common_Complete_Title,
-                            text: LocStrings.Message_Export_Results_PriceLists_Message,
-                            caption: LocStrings.ResultSummary_Button_OpenResultsFile);
+                            aWindowVM: windowViewModel,
+                            aFilePath: aFilePath,
+                            aTitle: LocStrings.Message_Export_Common_Complete_Title,
+                            aMessage: LocStrings.Message_Export_Results_PriceLists_Message,
+                            anOpenFileButtonText: LocStrings.ResultSummary_Button_OpenResultsFile);
                     }
                     catch (Exception exception)
                     {
                         root.DialogHelper.ShowError(
-                            owner: windowViewModel,
-                            title: LocStrings.Error_Export_Common_Title,
-                            text: LocStrings.Error_Export_Results_PriceLists_Message,
-                            exception: exception);
+                            aWindowVM: windowViewModel,
+                            aTitle: LocStrings.Error_Export_Common_Title,
+                            aMessage: LocStrings.Error_Export_Results_PriceLists_Message,
+                            anException: exception);
                     }
                 },
                 "Excel Workbook|*.xlsx|All Files|*.*",
@@ -481,28 +505,28 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                     {
                         var handler = new IOHandler(root);
                         // Passes no document list: the raw price list export works from the
-                        // project and the companies alone, so named arguments are used to skip
-                        // that parameter.
+                        // project and the companies alone.
                         await handler.ExportResultsAsync(ResultsIOOptions.RawPriceLists,
-                            aResultTargetWorkbook: aFilePath,
-                            someRespondingCompanies: someRespondingCompanies,
+                            someDocuments: null,
+                            someSuppliers: someRespondingCompanies,
+                            aFilePath: aFilePath,
                             aProject: _project);
 
                         root.DialogHelper.ShowSuccessfulFileSaveDialog(
-                            owner: windowViewModel,
-                            ioPath: aFilePath,
-                            title: LocStrings.Message_ExportPriceLists_Ok_Title,
-                            text: LocStrings.Message_ExportPriceLists_Ok_Message,
-                            caption: LocStrings.ExportPriceLists_Button_OpenPriceLists);
+                            aWindowVM: windowViewModel,
+                            aFilePath: aFilePath,
+                            aTitle: LocStrings.Message_ExportPriceLists_Ok_Title,
+                            aMessage: LocStrings.Message_ExportPriceLists_Ok_Message,
+                            anOpenFileButtonText: LocStrings.ExportPriceLists_Button_OpenPriceLists);
                     }
                     catch (Exception exception)
                     {
                         root.DialogHelper.ShowError(
-                            owner: windowViewModel,
-                            title: LocStrings.Error_Export_Results_RawPriceLists_Title,
-                            text: LocStrings.Error_Export_Results_RawPriceLists_Message,
-                            attachments: new System.Collections.ObjectModel.ObservableCollection<object> { aFilePath },
-                            exception: exception);
+                            aWindowVM: windowViewModel,
+                            aTitle: LocStrings.Error_Export_Results_RawPriceLists_Title,
+                            aMessage: LocStrings.Error_Export_Results_RawPriceLists_Message,
+                            someMessageArgs: new System.Collections.ObjectModel.ObservableCollection<object> { aFilePath },
+                            anException: exception);
                     }
                 },
                 "Excel Workbook|*.xlsx|All Files|*.*",

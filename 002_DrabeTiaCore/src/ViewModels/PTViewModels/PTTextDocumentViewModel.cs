@@ -321,10 +321,10 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
 		protected void ExportDocumentAction()
 		{
 			ViewModelHelpers.ExportContainerAsync(
-				windowViewModel: GetWindowViewModel(),
-				ioSettings: IOSettings,
-				cultureInfo: GetRoot().ApplicationViewModel.AppSettings.UserLocale,
-				containerViewModel: this);
+				aWindow: GetWindowViewModel(),
+				someSettings: IOSettings,
+				aLanguage: GetRoot().ApplicationViewModel.AppSettings.UserLocale,
+				aDocument: this);
 		}
 
 		/// <summary>
@@ -334,9 +334,9 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
 		protected void ImportNewVersionAction()
 		{
 			ViewModelHelpers.ImportContainerNewVersion(
-				windowViewModel: GetWindowViewModel(),
-				ioSettings: IOSettings,
-				existingContainerViewModel: this);
+				aWindow: GetWindowViewModel(),
+				someSettings: IOSettings,
+				aContainer: this);
 		}
 
 		/// <summary>

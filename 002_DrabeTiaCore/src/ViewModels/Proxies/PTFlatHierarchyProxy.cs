@@ -8,7 +8,6 @@ using System.Windows.Threading;
 
 using DrabeTia.Core.Data;
 using DrabeTia.Core.Data.Filters;
-using DrabeTia.Core.Enums.PRETender;
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Interfaces;
 using DrabeTia.Core.Localization;
@@ -231,7 +230,7 @@ namespace DrabeTia.Core.ViewModels.Proxies
 		{
 			// Expansion or deletion changes which rows pass the filter but not the list itself, so
 			// only the view is refreshed.
-			if (anEventArgs.PropertyName == nameof(BOMArticleContainerViewModel<TExpandedFlags>.ExpandedFlags) || anEventArgs.PropertyName == nameof(SoftDeleteViewModel.IsDeleted))
+			if (anEventArgs.PropertyName == nameof(IExpandableItem<TExpandedFlags>.ExpandedFlags) || anEventArgs.PropertyName == nameof(SoftDeleteViewModel.IsDeleted))
 			{
 				FilteredView.SafeRefresh();
 			}

@@ -168,7 +168,7 @@ namespace DrabeTia.Core.ViewModels.Proxies
                 // paste lands in.
                 PTSelectablePhraseGroupProxy parentPhraseGroup = this;
 
-                for (IPTChild<PTSelectablePhraseProxy> parent = parentPhraseGroup.Parent; parent is PTSelectablePhraseGroupProxy phrase; parent = parentPhraseGroup.Parent)
+                for (ViewModelBase parent = parentPhraseGroup.Parent; parent is PTSelectablePhraseGroupProxy phrase; parent = parentPhraseGroup.Parent)
                     parentPhraseGroup = phrase;
 
                 // Compared against the resource key name, not the localized text, so the match

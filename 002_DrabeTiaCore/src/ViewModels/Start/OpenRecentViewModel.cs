@@ -10,7 +10,6 @@ using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.MVVM;
 using DrabeTia.Core.Types;
-using DrabeTia.Core.Types.ThemeKeys;
 using DrabeTia.Core.ViewModels.Dialogs;
 using DrabeTia.Core.ViewModels.Forms.Commands;
 using DrabeTia.Core.Models.AppSettings;

@@ -33,6 +33,8 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
             /// </summary>
             public readonly static string[] TemplateSheetNames = new[] { TableTemplateSheetName, IOTemplateSheetName };
             public const string TableTemplateStyleName = "PT_TableTemplateStyle";
+            public const int MaxLengthOfCellString = MaxCharactersInCell;
+            public const int MaxAmountOfRows = ExcelRowIndexMaximumLimit;
 
             public static class TitleLocation
             {

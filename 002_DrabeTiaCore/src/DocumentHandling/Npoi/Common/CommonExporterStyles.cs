@@ -23,7 +23,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
 			var classHeaderColor = ColorHelpers.FromRgb(41283);
 
 			PoweredByDrabeTiaHeaderCellStyle = (XSSFCellStyle) aWorkbook.CreateCellStyle();
-			PoweredByDrabeTiaHeaderCellStyle.SetFillForegroundColor(new XSSFColor(classHeaderColor));
+			PoweredByDrabeTiaHeaderCellStyle.SetFillForegroundColor(new XSSFColor(new byte[] { classHeaderColor.R, classHeaderColor.G, classHeaderColor.B }));
 			PoweredByDrabeTiaHeaderCellStyle.FillPattern = FillPattern.SolidForeground;
 
 			// The font is created in the workbook passed in, so the style only works within that

@@ -11,6 +11,7 @@ using DrabeTia.Core.Data;
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Interfaces;
 using DrabeTia.Core.Localization;
+using DrabeTia.Core.Models;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers;
 using DrabeTia.Core.Models.MetaInfo;
@@ -152,7 +153,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
             throw AssertHelpers.CreateException<NotSupportedException>(this, LocStrings.Exception_UnsupportedFile);
         }
 
-        protected void SetTabColor(ref ISheet aSheet, Color aTabColor) => ((XSSFSheet)aSheet).TabColor = new XSSFColor(aTabColor);
+        protected void SetTabColor(ref ISheet aSheet, Color aTabColor) => ((XSSFSheet)aSheet).TabColor = new XSSFColor(new byte[] { aTabColor.R, aTabColor.G, aTabColor.B });
 
         protected ICell CreateHeaderCell(ref ISheet aSheet, in IRow aRow, in int aColumnIndex, ICellStyle aCellStyle, in string aTitle, in int aTargetColumnWidth)
         {
@@ -180,7 +181,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
             if (aViewModel == null)
                 throw AssertHelpers.CreateException<ArgumentException>(this, LocStrings.Exception_InvalidArgument);
 
-            var metaInfoFilePath = aViewModel.GetDataModel().MetaInfo.FirstOrDefault(x => x.MetaName == CommonExporterConstants.ImportUri) as StringMetaInfo;
+            var metaInfoFilePath = aViewModel.GetDataModel().MetaInfo.FirstOrDefault(x => x.MetaName == MetaInfoNames.ImportUri) as StringMetaInfo;
 
             if (metaInfoFilePath != null)
             {
@@ -192,7 +193,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
             {
                 aViewModel.GetDataModel().MetaInfo.Add(new StringMetaInfo()
                 {
-                    MetaName = CommonExporterConstants.ImportUri,
+                    MetaName = MetaInfoNames.ImportUri,
                     Value = aFilePath
                 });
             }

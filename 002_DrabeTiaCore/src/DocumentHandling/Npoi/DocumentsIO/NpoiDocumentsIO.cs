@@ -78,7 +78,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO
             var workBook = GetTableTemplatesWorkbook();
             // The export sheet is named from the document title. It is created before dispatch so
             // that each exporter writes into it by ref.
-            ISheet sheet = GetIOTemplateSheet(ref workBook, in aDocument.Title);
+            ISheet sheet = GetIOTemplateSheet(ref workBook, aDocument.Title);
 
             if (aDocument is PTDemandDocumentViewModel demandDocument)
                 _demandDocumentsExporter.ExportContainer(in aDocumentLanguage, ref sheet, in anOption, in demandDocument, aContainer);
@@ -191,9 +191,9 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO
             // further sheets in the file are ignored.
             var sheet = workBook.GetSheetAt(0);
             var project = aContainer.FindAncestor<PTProcurementProjectViewModel>();
-            // isSelfIncluded lets aContainer itself count as the document when it already is one,
-            // rather than only searching its ancestors.
-            var parentDocument = aContainer.FindAncestor<IPTDocumentViewModel>(isSelfIncluded: true);
+            // shouldEvaluateSelf lets aContainer itself count as the document when it already is
+            // one, rather than only searching its ancestors.
+            var parentDocument = aContainer.FindAncestor<IPTDocumentViewModel>(shouldEvaluateSelf: true);
 
             // The importer is chosen by the type of the owning document, not by an option flag, so
             // this method needs no option argument. The container is passed through so the import
@@ -215,7 +215,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO
         /// </summary>
         public PTDocumentModel ReadWordDocument(ref PTProcurementProjectViewModel aProject, in string aFilePath, in EPTTypes aDocumentType, CultureInfo aCultureInfo, List<PTSelectablePhraseProxy> someSearchPhrases, bool isCheckOfWholeWordsOnly = true)
         {
-            return _wordReader.ReadWordDocumentToDocumentModel(in aFilePath, ref aProject, aCultureInfo, in aDocumentType, someSearchPhrases, in isCheckOfWholeWordsOnly);
+            return _wordReader.ReadWordDocumentToDocumentModel(aFilePath, ref aProject, aCultureInfo, aDocumentType, someSearchPhrases, isCheckOfWholeWordsOnly);
         }
         #endregion
 

@@ -35,7 +35,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers
         {
             if (aTargetWidth <= 0)
             {
-                aTargetWidth = aSheet.GetColumnWidth(aColumn);
+                aTargetWidth = (int)aSheet.GetColumnWidth(aColumn);
             }
             
             aSheet.AutoSizeColumn(aColumn);
@@ -43,7 +43,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers
             // Padding of 819 width units (256 per character times 3.2, about three characters)
             // added after autosizing.
             int maxPixelWidth = (int)Math.Round(256 * 3.2f);
-            int width = aSheet.GetColumnWidth(aColumn) + maxPixelWidth;
+            int width = (int)aSheet.GetColumnWidth(aColumn) + maxPixelWidth;
             // Math.Clamp throws if the upper bound is below the lower, so aMaxWidthMultiplier must
             // be at least 1.
             width = Math.Clamp(width, aTargetWidth, (int)(aTargetWidth * aMaxWidthMultiplier));
@@ -234,13 +234,13 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers
         public void ApplyComplianceColorRules(ISheet aSheet, int aColumn, int aFirstRow, int aLastRow)
         {
             IConditionalFormattingRule formattingRuleFullyCompliant = GetComplianceFormattingRule(aSheet, 
-                LocStrings.TenderEvaluation_TableOption_Fully, new XSSFColor(CommonExporterConstants.Colors.DarkGreen));
+                LocStrings.TenderEvaluation_TableOption_Fully, new XSSFColor(new byte[] { CommonExporterConstants.Colors.DarkGreen.R, CommonExporterConstants.Colors.DarkGreen.G, CommonExporterConstants.Colors.DarkGreen.B }));
             IConditionalFormattingRule formattingRuleMainlyCompliant = GetComplianceFormattingRule(aSheet,
-                LocStrings.TenderEvaluation_TableOption_Mainly, new XSSFColor(CommonExporterConstants.Colors.LightGreen));
+                LocStrings.TenderEvaluation_TableOption_Mainly, new XSSFColor(new byte[] { CommonExporterConstants.Colors.LightGreen.R, CommonExporterConstants.Colors.LightGreen.G, CommonExporterConstants.Colors.LightGreen.B }));
             IConditionalFormattingRule formattingRulePartlyCompliant = GetComplianceFormattingRule(aSheet,
-                LocStrings.TenderEvaluation_TableOption_Partly, new XSSFColor(CommonExporterConstants.Colors.Orange));
+                LocStrings.TenderEvaluation_TableOption_Partly, new XSSFColor(new byte[] { CommonExporterConstants.Colors.Orange.R, CommonExporterConstants.Colors.Orange.G, CommonExporterConstants.Colors.Orange.B }));
             IConditionalFormattingRule formattingRuleNonCompliant = GetComplianceFormattingRule(aSheet, 
-                LocStrings.TenderEvaluation_TableOption_None, new XSSFColor(CommonExporterConstants.Colors.Red));
+                LocStrings.TenderEvaluation_TableOption_None, new XSSFColor(new byte[] { CommonExporterConstants.Colors.Red.R, CommonExporterConstants.Colors.Red.G, CommonExporterConstants.Colors.Red.B }));
             
             CellRangeAddress[] cra = { new CellRangeAddress(aFirstRow, aLastRow, aColumn, aColumn) };
             // The first three rules are added as one formatting group and the non-compliant rule

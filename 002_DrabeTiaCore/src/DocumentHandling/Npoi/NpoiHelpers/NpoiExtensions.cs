@@ -62,7 +62,29 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers
             return cell;
         }
 
-        public static IRow GetOrCreateRow(ref ISheet aSheet, int aRowNo)
+        /// <summary>
+        /// Strings are written as text; every other value as a number. A null value leaves the
+        /// cell blank.
+        /// </summary>
+        public static ICell CreateCell<T>(this IRow aRow, int aCellIndex, T aValue, ICellStyle aCellStyle)
+        {
+            ICell cell = aRow.CreateCell(aCellIndex, aCellStyle);
+            switch (aValue)
+            {
+                case null:
+                    break;
+                case string text:
+                    cell.SetCellValue(text);
+                    break;
+                default:
+                    cell.SetCellValue(System.Convert.ToDouble(aValue, System.Globalization.CultureInfo.InvariantCulture));
+                    break;
+            }
+
+            return cell;
+        }
+
+        public static IRow GetOrCreateRow(this ISheet aSheet, int aRowNo)
         {
             IRow row = aSheet.GetRow(aRowNo);
             if (row == null)

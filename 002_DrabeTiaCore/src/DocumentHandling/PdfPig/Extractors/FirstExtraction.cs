@@ -14,7 +14,6 @@ using DrabeTia.Core.DocumentHandling.PdfPig.PdfPigModels;
 using DrabeTia.Core.Helpers;
 using WpfPoint = System.Windows.Point;
 using DrabeTia.Core.DocumentHandling.LanguageProcessing;
-using DrabeTia.Core.DocumentHandling.Entities.Workspace;
 using APage=UglyToad.PdfPig.Content.Page;
 using ADocument=UglyToad.PdfPig.PdfDocument;
 using PdfPigPdfDocument=UglyToad.PdfPig.PdfDocument; 

@@ -9,6 +9,6 @@ namespace DrabeTia.Core.ViewModels.Forms.Fields {
     /// Field that only shows a label and holds no value.
     /// </summary>
     public class HeaderFieldViewModel : FormFieldViewModel {
-        public HeaderFieldViewModel(LocString aLabel, string aFieldId) : base(aLabel, aFieldId) { }
+        public HeaderFieldViewModel(LocString aLabel, string aFieldId = null) : base(aLabel, aFieldId) { }
     }
 }

@@ -49,7 +49,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
             PTContainerViewModel aRootContainer = null,
             List<LocString> someColumnTitles = null)
         {
-            PTProcurementProjectViewModel project = aTextDocument.FindAncestor<PTProcurementProjectViewModel>(aCaching: false);
+            PTProcurementProjectViewModel project = aTextDocument.FindAncestor<PTProcurementProjectViewModel>(shouldEvaluateSelf: false);
             InitializeHelpers(in project, in aDocumentLanguage, ref aSheet);
             PTTextDocumentsIOConfigModel configModel = GetConfigModel(in aDocumentLanguage);
 

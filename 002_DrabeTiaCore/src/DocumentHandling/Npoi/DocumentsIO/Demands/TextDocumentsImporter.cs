@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using NPOI.SS.UserModel;
 using DrabeTia.Core.DocumentHandling.Npoi.Common;
-using DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Common;
 using DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers;
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
 using DrabeTia.Core.Models.IOConfig;
-using DrabeTia.Core.Models.Table;
 using DrabeTia.Core.ViewModels.PTViewModels;
 
 namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
@@ -373,7 +371,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
 
 				// A matched demand that now sits under a different chapter in the file is moved
 				// before its index is fixed.
-				if (aCurrentContainer.PTUniqueID != newDemand.Parent.PTUniqueID)
+				if (aCurrentContainer.PTUniqueID != ((PTViewModelBase)newDemand.Parent).PTUniqueID)
 					newDemand.MoveTo(aCurrentContainer);
 			}
 
@@ -462,7 +460,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
 			{
 				newChapter = CreateNewChapter(ref aProject);
 			}
-			else if (aCurrentContainer.PTUniqueID != newChapter.Parent.PTUniqueID)
+			else if (aCurrentContainer.PTUniqueID != ((PTViewModelBase)newChapter.Parent).PTUniqueID)
 			{
 				newChapter.MoveTo(aCurrentContainer);
 			}

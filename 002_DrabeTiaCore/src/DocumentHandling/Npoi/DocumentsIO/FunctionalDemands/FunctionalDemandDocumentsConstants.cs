@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.Resources.Appsettings.UI.GUIStrings.Languages;
 
 namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.FunctionalDemands
 {

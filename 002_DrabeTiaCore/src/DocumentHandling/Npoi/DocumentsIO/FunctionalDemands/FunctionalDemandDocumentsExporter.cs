@@ -81,7 +81,7 @@ public sealed class FunctionalDemandDocumentsExporter : NpoiExcelIO
 
     private void InitializeHelpers(in CultureInfo aDocumentLanguage, ref ISheet aSheet)
     {
-        _constants    = new FunctionalDemandDocumentsConstants(in Root, in aDocumentLanguage);
+        _constants    = new FunctionalDemandDocumentsConstants(Root, in aDocumentLanguage);
         var workbook  = aSheet.Workbook;
         NpoiExcelHelper = new NpoiExcelHelper(ref workbook, Root);
         _excelStyles    = new ExcelStyles(ref workbook);

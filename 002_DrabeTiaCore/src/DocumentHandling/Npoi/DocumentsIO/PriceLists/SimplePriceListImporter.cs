@@ -6,8 +6,6 @@ using NPOI.DDF;
 using NPOI.SS.UserModel;
 using DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.Models.EventTableItemModels;
-using DrabeTia.Core.Resources.Appsettings.UI.GUIStrings.Languages;
 using DrabeTia.Core.Managers;
 
 namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists

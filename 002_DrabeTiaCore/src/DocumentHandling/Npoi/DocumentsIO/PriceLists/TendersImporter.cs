@@ -5,9 +5,7 @@ using DrabeTia.Core.DocumentHandling.Common;
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.SpecificImplementations;
 using static DrabeTia.Core.Helpers.AssertHelpers;
-using static DrabeTia.Core.Localization.Attributes.LocalizationProvider;
 
 namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
 {

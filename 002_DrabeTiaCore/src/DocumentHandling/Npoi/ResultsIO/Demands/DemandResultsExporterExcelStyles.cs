@@ -155,7 +155,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.Demands
             // SolidForeground is needed for the foreground colour to show; without a pattern the
             // fill is not drawn.
             aCellStyle.FillPattern = FillPattern.SolidForeground;
-            aCellStyle.SetFillForegroundColor(new XSSFColor(aColor));
+            aCellStyle.SetFillForegroundColor(new XSSFColor(new byte[] { aColor.R, aColor.G, aColor.B }));
             aCellStyle.BorderRight = BorderStyle.Thin;
             aCellStyle.RightBorderColor = IndexedColors.Grey50Percent.Index;
             aCellStyle.SetFont(_normalFont);

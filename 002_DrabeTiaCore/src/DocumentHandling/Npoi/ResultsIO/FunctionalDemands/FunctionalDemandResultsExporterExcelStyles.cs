@@ -136,7 +136,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.FunctionalDemands
             // is needed to set an arbitrary RGB fill through XSSFColor, which indexed colours
             // cannot give.
             NPOI.XSSF.UserModel.XSSFCellStyle cellStyle = (NPOI.XSSF.UserModel.XSSFCellStyle)aWorkbook.CreateCellStyle();
-            cellStyle.SetFillForegroundColor(new NPOI.XSSF.UserModel.XSSFColor(aColor));
+            cellStyle.SetFillForegroundColor(new NPOI.XSSF.UserModel.XSSFColor(new byte[] { aColor.R, aColor.G, aColor.B }));
             // Without a solid pattern the foreground colour is not drawn, and the cell shows no
             // fill.
             cellStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
@@ -151,7 +151,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.FunctionalDemands
         private void SetupInvalidCellStyle(in NPOI.SS.UserModel.IWorkbook aWorkbook)
         {
             InvalidCellStyle = (NPOI.XSSF.UserModel.XSSFCellStyle)aWorkbook.CreateCellStyle();
-            InvalidCellStyle.SetFillForegroundColor(new NPOI.XSSF.UserModel.XSSFColor(Core.DocumentHandling.Npoi.Common.CommonExporterConstants.Colors.Black));
+            InvalidCellStyle.SetFillForegroundColor(new NPOI.XSSF.UserModel.XSSFColor(new byte[] { Core.DocumentHandling.Npoi.Common.CommonExporterConstants.Colors.Black.R, Core.DocumentHandling.Npoi.Common.CommonExporterConstants.Colors.Black.G, Core.DocumentHandling.Npoi.Common.CommonExporterConstants.Colors.Black.B }));
             InvalidCellStyle.SetFont(_invalidFont);
             InvalidCellStyle.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
         }

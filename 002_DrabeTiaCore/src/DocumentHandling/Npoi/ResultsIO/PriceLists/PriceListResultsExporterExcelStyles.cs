@@ -108,7 +108,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.PriceLists
         {
             BlankCellStyle = (XSSFCellStyle)aWorkbook.CreateCellStyle();
             // Marks a supplier who gave no net price, as distinct from a coloured price cell.
-            BlankCellStyle.SetFillForegroundColor(new XSSFColor(CommonExporterConstants.Colors.LightGrey));
+            BlankCellStyle.SetFillForegroundColor(new XSSFColor(new byte[] { CommonExporterConstants.Colors.LightGrey.R, CommonExporterConstants.Colors.LightGrey.G, CommonExporterConstants.Colors.LightGrey.B }));
             BlankCellStyle.FillPattern = FillPattern.SolidForeground;
             BlankCellStyle.SetFont(_normalFont);
         }
@@ -116,7 +116,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.PriceLists
         private void SetupInvalidCellStyle(in IWorkbook aWorkbook)
         {
             InvalidCellStyle = (XSSFCellStyle)aWorkbook.CreateCellStyle();
-            InvalidCellStyle.SetFillForegroundColor(new XSSFColor(CommonExporterConstants.Colors.Black));
+            InvalidCellStyle.SetFillForegroundColor(new XSSFColor(new byte[] { CommonExporterConstants.Colors.Black.R, CommonExporterConstants.Colors.Black.G, CommonExporterConstants.Colors.Black.B }));
             InvalidCellStyle.SetFont(_invalidFont);
             InvalidCellStyle.FillPattern = FillPattern.SolidForeground;
         }
@@ -133,7 +133,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.PriceLists
         private XSSFCellStyle CreateColoredCellStyle(in IWorkbook aWorkbook, Color aBackgroundColor)
         {
             var cellStyle = (XSSFCellStyle)aWorkbook.CreateCellStyle();
-            cellStyle.SetFillForegroundColor(new XSSFColor(aBackgroundColor));
+            cellStyle.SetFillForegroundColor(new XSSFColor(new byte[] { aBackgroundColor.R, aBackgroundColor.G, aBackgroundColor.B }));
             cellStyle.FillPattern = FillPattern.SolidForeground;
             cellStyle.SetFont(_normalFont);
             return cellStyle;

@@ -140,3 +140,16 @@ internal enum ContactInfoColumns
     DisclaimerInfoColumn = 4,
     DisclaimerInfoExtraColumn = 5
 }
+
+/// <summary>
+/// The columns of the contact-information sheet as their widths are set: the contacts' label
+/// and value columns on either side of an empty spacer column.
+/// </summary>
+internal enum TenderContactInfoColumns
+{
+    BidManagerFullName = ContactInfoColumns.TenderTitleColumn,
+    BidManagerTitleOrPosition = ContactInfoColumns.TenderDataColumn,
+    EmptyInformation = ContactInfoColumns.EmptyBetweenTenderAndProjectColumn,
+    ContractSigneeFullName = ContactInfoColumns.ProjectTitleColumn,
+    ContractSigneeTitleOrPosition = ContactInfoColumns.ProjectDataColumn
+}

@@ -67,7 +67,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.TendersIO.ContactInfo
 
             // Only column 1 is autosized. The constraint value is passed through to the helper as
             // given. The other columns keep the fixed widths set when the sheet was created.
-            NpoiExcelHelper.AutoResizeColumnWithConstraints(ref worksheet, columIndex, ContactInfoTendersConstants.GetColumnWidthByColumnIndex(columIndex), autoResizeContraint: 1.5);
+            NpoiExcelHelper.AutoResizeColumnWithConstraints(ref worksheet, columIndex, ContactInfoTendersConstants.GetColumnWidthByColumnIndex(columIndex), aMaxWidthMultiplier: 1.5);
 
             // Create a disclaimer box
             CreateAndInsertDisclaimerInfoBox(ref worksheet);

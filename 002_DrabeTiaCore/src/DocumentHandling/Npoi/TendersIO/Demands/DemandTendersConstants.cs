@@ -2,12 +2,9 @@ using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
 using DrabeTia.Core.DocumentHandling.Npoi.Common;
 using DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers;
-using DrabeTia.Core.DocumentHandling.ProcurementProject;
 using DrabeTia.Core.Helpers;
-using DrabeTia.Core.IOService;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.Services;
 
 namespace DrabeTia.Core.DocumentHandling.Npoi.TendersIO.Demands
 {

@@ -3,7 +3,6 @@ using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
 using System;
 using System.Collections.Generic;
-using DrabeTia.Core.Analyzing;
 using DrabeTia.Core.DocumentHandling.Common;
 using DrabeTia.Core.DocumentHandling.Npoi.Common;
 using DrabeTia.Core.DocumentHandling.Npoi.NpoiHelpers;

@@ -87,7 +87,7 @@ internal class PriceListTendersImporter : NpoiExcelIO
                 PTRFQResponseModel? xResponseDisplay = null;
                 // Without a company there is no earlier response, so the comment check further
                 // down is skipped.
-                if (xDoesCompanyExist) { xResponseDisplay = xPriceArticle.RFQResponses == null ? null : xPriceArticle.RFQResponses.GetLastResponseByCompanyId(aCompanyInfo!.PTUniqueID); }
+                if (xDoesCompanyExist) { xResponseDisplay = xPriceArticle.RFQResponses == null ? null : ModelMethods.GetLastResponseByCompanyId(xPriceArticle.RFQResponses, aCompanyInfo!.PTUniqueID); }
 
                 var xArticleNumberCell = xIRow.GetCell(0);
                 var xDescriptionCell = xIRow.GetCell(1);
@@ -259,7 +259,7 @@ internal class PriceListTendersImporter : NpoiExcelIO
                 var xRFQResponseListModel = xPriceArticle.RFQResponses;
                 // aRevision is passed through so the builder can treat this answer as a revision
                 // of an earlier one.
-                Root.PTBuilder.AddToProject_RFQResponseAnswer(ref aProject, ref xRFQResponseListModel, xResponseItem, xCompanyId, aRevision, referringTo: EPTTypes.PriceArticleInfo);
+                Root.PTBuilder.AddToProject_RFQResponseAnswer(ref aProject, ref xRFQResponseListModel, xResponseItem, xCompanyId, aRevision, anAnswerType: EPTTypes.PriceArticleInfo);
                 #endregion
             }
         } 
