@@ -1,4 +1,4 @@
-using Castle.Core.Internal;
+using DrabeTia.Core.Helpers;
 using DrabeTia.Core;
 using DrabeTia.Core.Models;
 using System;

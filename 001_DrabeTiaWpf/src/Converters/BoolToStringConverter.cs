@@ -34,9 +34,9 @@ namespace DrabeTia.Wpf.Converters
                 // data target type is provided
                 if(aParameter is BoolToStringConverterTypes types)
                 {
-                    // YesNo is the only supported type. Yes/No are resolved on every conversion,
+                    // TrueFalseToYesNo is the only supported type. Yes/No are resolved on every conversion,
                     // so they follow the current language.
-                    if(types == BoolToStringConverterTypes.YesNo)
+                    if(types == BoolToStringConverterTypes.TrueFalseToYesNo)
                     {
                         return data ? Root.Instance.LanguageManager.Resolve(LocStrings.CommonLabel_Yes) : Root.Instance.LanguageManager.Resolve(LocStrings.CommonLabel_No);
                     }

@@ -36,7 +36,7 @@ namespace DrabeTia.Wpf.Converters
                 {
                     // Any other value is looked up on the ramp in PriceListItemScoreColorMap.
                     // Values outside the map's keys are handled by GetRampValue.
-                    return CollectionHelpers.GetRampValue<double, Brush>(ref p1s, ref WpfColors.PriceListItemScoreColorMap);
+                    return CollectionHelpers.GetRampValue<double, Brush>(in p1s, in WpfColors.PriceListItemScoreColorMap);
                 }
             }
             throw AssertHelpers.CreateException<ArgumentException>(this, LocStrings.Exception_InvalidArgument);

@@ -1,6 +1,6 @@
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
-using DrabeTia.Core.Root;
+using DrabeTia.Core;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,7 @@ using LiveCharts.Configurations;
 using LiveCharts.Wpf;
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
-using DrabeTia.Core.Root;
+using DrabeTia.Core;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using System;
 using System.Collections.Generic;

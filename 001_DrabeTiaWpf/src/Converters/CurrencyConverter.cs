@@ -1,7 +1,7 @@
 using DrabeTia.Core.Data;
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
-using DrabeTia.Core.Root;
+using DrabeTia.Core;
 using System;
 using System.Globalization;
 using System.Windows;

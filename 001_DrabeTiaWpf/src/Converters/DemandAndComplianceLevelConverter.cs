@@ -1,7 +1,7 @@
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.Root;
+using DrabeTia.Core;
 using DrabeTia.Core.ViewModels;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using System;

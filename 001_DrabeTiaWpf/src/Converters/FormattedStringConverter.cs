@@ -4,7 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows;
 using System.Windows.Data;
-using Castle.Core.Internal;
+using DrabeTia.Core.Helpers;
 using DrabeTia.Core;
 
 namespace DrabeTia.Wpf.Converters;

@@ -7,7 +7,7 @@ using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
 using DrabeTia.Core.ViewModels.PTViewModels;
-using DrabeTia.Wpf.Styles.WpfIcons;
+using static DrabeTia.Wpf.Styles.WpfIcons;
 
 namespace DrabeTia.Wpf.Converters;
 
@@ -83,7 +83,7 @@ public class ImportanceLevelIconConverter : IValueConverter
         double weight = aFunctionalDemand.Weight;
         // For functional demands, the weight is mapped to an icon through the ramp in
         // ImportanceLevel.FunctionalDemandsMap.
-        return CollectionHelpers.GetRampValue(ref weight, 
-                                              ref ImportanceLevel.FunctionalDemandsMap);
+        return CollectionHelpers.GetRampValue(in weight, 
+                                              in ImportanceLevel.FunctionalDemandsMap);
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Data;
 using DrabeTia.Core.Helpers;
-using DrabeTia.Core.Root;
+using DrabeTia.Core;
 using DrabeTia.Core.ViewModels.PTViewModels;
 
 namespace DrabeTia.Wpf.Converters

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Data;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.Root;
+using DrabeTia.Core;
 
 namespace DrabeTia.Wpf.Converters
 {

@@ -35,7 +35,7 @@ namespace DrabeTia.Wpf.Converters
 
             // The parameter scales every side, e.g. values 4 and 8 with parameter 2 give 8
             // left/right and 16 top/bottom.
-            double multiplier = aParameter != null ? aParameter.ConvertToDouble() : 1;
+            double multiplier = aParameter != null ? ConverterHelpers.ConvertToDouble(aParameter) : 1;
 
             switch (someValues.Length)
             {

@@ -1,6 +1,6 @@
 using DrabeTia.Core.Helpers;
 using DrabeTia.Core.Localization;
-using DrabeTia.Core.Root;
+using DrabeTia.Core;
 using System;
 using System.Globalization;
 using System.Windows;

@@ -10,7 +10,7 @@ public class Icon
     /// meaning no icon.
     /// </summary>
     public static readonly DependencyProperty SourceProperty =
-        DependencyProperty.RegisterAttached(nameof(Source), typeof(ImageSource), typeof(Icon), new FrameworkPropertyMetadata(null));
+        DependencyProperty.RegisterAttached("Source", typeof(ImageSource), typeof(Icon), new FrameworkPropertyMetadata(null));
 
     public static ImageSource GetSource(DependencyObject obj)
     {

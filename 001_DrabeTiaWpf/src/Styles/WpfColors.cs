@@ -28,32 +28,32 @@ namespace DrabeTia.Wpf.Styles
         /// <summary>
         /// Line, text  and general UI color for dark green (primary)
         /// </summary>
-        public static readonly Brush DarkGreen = WpfColorHelpers.CreateSolidColorBrush(PTColors.DarkGreenInformation);
+        public static readonly Brush DarkGreen = WpfColorHelpers.CreateSolidColorBrush(PTColors.DarkGreen);
 
         /// <summary>
         /// Line, text  and general UI color for light green (primary)
         /// </summary>
-        public static readonly Brush LightGreen = WpfColorHelpers.CreateSolidColorBrush(PTColors.LightGreenAccept);
+        public static readonly Brush LightGreen = WpfColorHelpers.CreateSolidColorBrush(PTColors.LightGreen);
 
         /// <summary>
         /// Line, text  and general UI color for yellow (primary)
         /// </summary>
-        public static readonly Brush Yellow = WpfColorHelpers.CreateSolidColorBrush(PTColors.YellowWarning);
+        public static readonly Brush Yellow = WpfColorHelpers.CreateSolidColorBrush(PTColors.Yellow);
 
         /// <summary>
         /// Line, text  and general UI color for orange (primary)
         /// </summary>
-        public static readonly Brush Orange = WpfColorHelpers.CreateSolidColorBrush(PTColors.OrangeWarning);
+        public static readonly Brush Orange = WpfColorHelpers.CreateSolidColorBrush(PTColors.Orange);
 
         /// <summary>
         /// Line, text  and general UI color for darnk orange (primary)
         /// </summary>
-        public static readonly Brush DarkOrange = WpfColorHelpers.CreateSolidColorBrush(PTColors.DarkOrangeWarning);
+        public static readonly Brush DarkOrange = WpfColorHelpers.CreateSolidColorBrush(PTColors.DarkOrange);
 
         /// <summary>
         /// Line, text  and general UI color for red (primary)
         /// </summary>
-        public static readonly Brush Red = WpfColorHelpers.CreateSolidColorBrush(PTColors.RedError);
+        public static readonly Brush Red = WpfColorHelpers.CreateSolidColorBrush(PTColors.Red);
 
         /// <summary>
         /// Line, text  and general UI color for black (primary)

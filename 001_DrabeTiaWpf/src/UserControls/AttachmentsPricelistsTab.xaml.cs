@@ -1,6 +1,3 @@
-using DrabeTia.Core.Enums;
-using DrabeTia.Core.Models.DataModels;
-using DrabeTia.Core.Models.DataModels.DemandStatements;
 using DrabeTia.Wpf.Helpers;
 using System.Windows.Controls;
 

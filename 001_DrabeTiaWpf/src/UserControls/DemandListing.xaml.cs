@@ -1,6 +1,3 @@
-using DrabeTia.Core.Enums;
-using DrabeTia.Core.Models.BusinessModels;
-using DrabeTia.Core.Models.DataModels;
 using DrabeTia.Core.ViewModels;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using DrabeTia.Wpf.Windows;
@@ -150,13 +147,13 @@ namespace DrabeTia.Wpf.UserControls
                 var dataContext = border.DataContext;
                 if (dataContext is PTDemandViewModel vm)
                 {
-                    vm.GetWindowViewModel().AttachmentPriceListTabViewModel.EditDemandCommand.Execute(vm);
+                    ((PTMainWindowViewModel)vm.GetWindowViewModel()).AttachmentPriceListTabViewModel.EditDemandCommand.Execute(vm);
                 }
                 else
                 {
                     if (dataContext is PTChapterViewModel chapterVm)
                     {
-                        chapterVm.GetWindowViewModel().AttachmentPriceListTabViewModel.EditChapterCommand.Execute(chapterVm);
+                        ((PTMainWindowViewModel)chapterVm.GetWindowViewModel()).AttachmentPriceListTabViewModel.EditChapterCommand.Execute(chapterVm);
                     }
                 }
             }
@@ -176,7 +173,7 @@ namespace DrabeTia.Wpf.UserControls
                 if (selectedItem == null) return;
                 if (selectedItem is PTFunctionalDemandViewModel)
                 {
-                    ((selectedItem as PTFunctionalDemandViewModel).GetWindowViewModel()).AttachmentPriceListTabViewModel.EditFunctionalDemandCommand.Execute(selectedItem);
+                    ((PTMainWindowViewModel)(selectedItem as PTFunctionalDemandViewModel).GetWindowViewModel()).AttachmentPriceListTabViewModel.EditFunctionalDemandCommand.Execute(selectedItem);
                 }
                 else
                 {
@@ -227,7 +224,7 @@ namespace DrabeTia.Wpf.UserControls
                             selectedNodes.Add((PTViewModelBase)selectedItem);
                         }
                         // All selected rows go to one delete command together.
-                        functionalDemandViewModel.GetWindowViewModel().DeleteNodesCommand.Execute(selectedNodes);
+                        ((PTMainWindowViewModel)functionalDemandViewModel.GetWindowViewModel()).DeleteNodesCommand.Execute(selectedNodes);
                     }
                 }
             }

@@ -39,7 +39,7 @@ namespace DrabeTia.Wpf.Windows
             {
                 // The close is cancelled now and retried from the confirmation callback.
                 someArgs.Cancel = true;
-                iMainWindowViewModel.ShowSaveOnCloseConfirmation(EWindowClosingIntent.Close , () =>
+                iMainWindowViewModel.ShowSaveOnCloseConfirmation(EWindowClosingIntent.CloseWindow , () =>
                 {
                     // Unhooked so the retried Close does not prompt again. Because the override no
                     // longer runs, SaveWindowState is called directly.
@@ -59,7 +59,7 @@ namespace DrabeTia.Wpf.Windows
             if (iMainWindowViewModel is not null && iMainWindowViewModel.CurrentProject is not null && iMainWindowViewModel.CurrentProject.HasPendingChanges)
             {
                 // Shutdown is left to the confirmation callback.
-                iMainWindowViewModel.ShowSaveOnCloseConfirmation(EWindowClosingIntent.Close , () => { Application.Current.Shutdown();});
+                iMainWindowViewModel.ShowSaveOnCloseConfirmation(EWindowClosingIntent.ExitApplication , () => { Application.Current.Shutdown();});
             }
             else
             {

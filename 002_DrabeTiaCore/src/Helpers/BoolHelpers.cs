@@ -8,7 +8,7 @@ namespace DrabeTia.Core.Helpers
         /// <summary>
         /// Lenient conversion that never throws. Null, empty text and empty sequences give false.
         /// </summary>
-        public static bool ConvertToBool(object aValue)
+        public static bool ConvertToBool(this object aValue)
         {
             if(aValue is null)
             {

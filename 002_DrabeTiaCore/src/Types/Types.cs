@@ -27,13 +27,14 @@ namespace DrabeTia.Core.Types
 
     public enum ChartSeriesType
     {
-        Column = 0, GroupedColumn = 1, StackedColumn = 2
+        Column = 0, GroupedColumn = 1, StackedColumn = 2, SingleColumn = 3
     }
 
     public enum EWindowClosingIntent
     {
         ExitApplication,
-        CloseWindow
+        CloseWindow,
+        CloseProject
     }
 
     /// <summary>

@@ -168,12 +168,12 @@ namespace DrabeTia.Core.ViewModels
                 Message = LocStrings.Warning_UnsavedChanges_Message,
             };
 
-            // Only ExitApplication and CloseWindow are supported; any other intent throws before
-            // the dialog is shown.
+            // Any intent other than these three throws before the dialog is shown.
             LocString leftButtonText = anIntention switch
             {
                 EWindowClosingIntent.ExitApplication => LocStrings.UnsavedChanges_Button_SaveQuit,
                 EWindowClosingIntent.CloseWindow => LocStrings.UnsavedChanges_Button_SaveClose,
+                EWindowClosingIntent.CloseProject => LocStrings.UnsavedChanges_Button_SaveContinue,
                 _ => throw GetRoot().ExceptionFactory.CreateException<ArgumentException>(LocStrings.Exception_UnhandledCase, anIntention),
             };
 
@@ -181,6 +181,7 @@ namespace DrabeTia.Core.ViewModels
             {
                 EWindowClosingIntent.ExitApplication => LocStrings.UnsavedChanges_Button_QuitWithoutSaving,
                 EWindowClosingIntent.CloseWindow => LocStrings.UnsavedChanges_Button_CloseWithoutSaving,
+                EWindowClosingIntent.CloseProject => LocStrings.UnsavedChanges_Button_ContinueWithoutSaving,
                 _ => throw GetRoot().ExceptionFactory.CreateException<ArgumentException>(LocStrings.Exception_UnhandledCase, anIntention),
             };
 

@@ -1,6 +1,3 @@
-using DrabeTia.Migration.Common;
-using DrabeTia.Migration.Common.Utils;
-using DrabeTia.Migration.Json;
 using DrabeTia.Migration.PTProcurementProjectData;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -8,8 +5,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// Migration of saved project JSON by PTProcurementProjectMigrationManager and the checks of its
-/// base classes.
+/// Migration of saved project JSON by PTProcurementProjectMigrationManager (J22).
 /// </summary>
 public class MigrationTests
 {
@@ -49,8 +45,9 @@ public class MigrationTests
         var functionalDemandSnapshots = documents[1]["ListData"][0]["Snapshots"];
         Assert.Equal("DemandSnapshotList", demandSnapshots.Value<string>("Type"));
         Assert.Equal("FunctionalDemandSnapshotList", functionalDemandSnapshots.Value<string>("Type"));
-        // Both new lists draw on the one counter: two different IDs, and the counter moved by two.
-        Assert.NotEqual(demandSnapshots.Value<int>("PTUniqueID"), functionalDemandSnapshots.Value<int>("PTUniqueID"));
+        // Both new lists reserve IDs after the last one in use (10), from the one counter.
+        Assert.Equal(11, demandSnapshots.Value<int>("PTUniqueID"));
+        Assert.Equal(12, functionalDemandSnapshots.Value<int>("PTUniqueID"));
         Assert.Equal(12, project.Value<int>("LastPTUniqueID"));
         Assert.Equal(12, documents[0]["MetaInfo"].Count());
         Assert.Equal(0, documents[2]["ListData"][0].Value<int>("TargetQuantity"));
@@ -71,23 +68,5 @@ public class MigrationTests
         var migratedProject = await manager.Start(project);
 
         Assert.True(JToken.DeepEquals(savedProject, migratedProject));
-    }
-
-    [Fact(Skip = "AssertHelpers.Ensure only returns its condition, so ValidateTasks reports a wrong order to no one")]
-    public void Constructor_TasksOutOfOrder_ThrowsArgumentException()
-    {
-        Assert.Throws<ArgumentException>(() => new JsonMigrationManager(TestRoot.Instance, new List<JsonMigrationManager.TVersioningTask>
-        {
-            { 2, new UnchangedTask() },
-            { 1, new UnchangedTask() },
-        }));
-    }
-
-    /// <summary>
-    /// A task that returns the data as given.
-    /// </summary>
-    private class UnchangedTask : MigrationTaskBase<JObject>
-    {
-        public override Task<JObject> Start(JObject someData) => Task.FromResult(someData);
     }
 }

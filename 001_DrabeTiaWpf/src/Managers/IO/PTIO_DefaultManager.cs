@@ -14,6 +14,7 @@ using DrabeTia.Core.Properties;
 using DrabeTia.Core.Types;
 using DrabeTia.Migration.PTProcurementProjectData;
 using DrabeTia.Wpf.Properties;
+using IAppSettings = DrabeTia.Core.Properties.IAppSettings;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -335,7 +336,7 @@ namespace DrabeTia.Wpf.Managers.IO
 
         /// <summary>
         /// Any exception, including a failure to open the settings file, is turned into
-        /// SaveResult.Failed instead of being thrown.
+        /// SaveResult.Failure instead of being thrown.
         /// </summary>
         public Task<SaveResult> TrySaveAppSettingsAsync(IAppSettings someSettings)
         {
@@ -344,11 +345,11 @@ namespace DrabeTia.Wpf.Managers.IO
                 try
                 {
                     await SaveAppSettingsAsync(someSettings);
-                    return SaveResult.Succeeded;
+                    return SaveResult.Success;
                 }
                 catch
                 {
-                    return SaveResult.Failed;
+                    return SaveResult.Failure;
                 }
             });
         }
@@ -382,7 +383,7 @@ namespace DrabeTia.Wpf.Managers.IO
         public void CreateBackup(string aFilePath)
         {
             var settings = _root.ApplicationViewModel.AppSettings;
-            if (settings.BackupPolicy == BackupPolicy.BackupDisabled)
+            if (settings.BackupPolicy == BackupPolicy.NoBackups)
                 return;
 
             var backupFileName = String.Format("{0}[{1}]{2}", Path.GetFileNameWithoutExtension(aFilePath), 

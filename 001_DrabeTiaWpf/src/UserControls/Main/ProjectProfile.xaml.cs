@@ -1,5 +1,4 @@
 using DrabeTia.Core.MVVM;
-using DrabeTia.Core.ViewModels.CatalogViewModels;
 using DrabeTia.Core.ViewModels.Forms;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using System.Collections.Generic;

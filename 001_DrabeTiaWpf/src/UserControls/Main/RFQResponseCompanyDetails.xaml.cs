@@ -1,5 +1,4 @@
 using DrabeTia.Core;
-using DrabeTia.Core.PTServerModels.Responses;
 using DrabeTia.Wpf.Windows;
 using System.Net.Http.Headers;
 using System.Windows;

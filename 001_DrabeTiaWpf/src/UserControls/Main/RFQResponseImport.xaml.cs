@@ -1,16 +1,8 @@
-using DrabeTia.Wpf.Core;
 using System.Windows;
 using System.Windows.Controls;
 using DrabeTia.Core;
-using DrabeTia.Wpf.SortAdorners;
-using DrabeTia.Core.PTServerModels.Enums;
-using DrabeTia.Core.PTServerModels.Responses;
-using DrabeTia.Wpf.DialogBoxes;
-using FontAwesome.WPF;
 using DrabeTia.Core.ViewModels;
-using DrabeTia.Core.Controller;
 using DrabeTia.Core.Managers;
-using DrabeTia.Wpf.Wizards;
 
 namespace DrabeTia.Wpf.UserControls.Main
 {

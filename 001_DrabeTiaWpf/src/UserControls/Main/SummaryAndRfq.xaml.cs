@@ -1,21 +1,12 @@
-using DrabeTia.Wpf.Core;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Threading;
 using DrabeTia.Core;
-using DrabeTia.Core.Controller;
 using DrabeTia.Core.Managers;
-using DrabeTia.Core.PTServerModels.Responses;
-using PTServerResponses = DrabeTia.Core.PTServerModels.Responses;
 using Newtonsoft.Json.Schema;
-using DrabeTia.Core.PTServerModels.Enums;
 using Newtonsoft.Json;
-using DrabeTia.Wpf.SortAdorners;
-using DrabeTia.Wpf.Wizards;
 using DrabeTia.Wpf.Windows;
 using DrabeTia.Wpf.Managers;
-using DrabeTia.Api;
-using DrabeTia.Core.ViewModels.TemporaryViewModels;
 using DrabeTia.Core.ViewModels.PTViewModels;
 
 namespace DrabeTia.Wpf.UserControls.Main

@@ -76,13 +76,12 @@ namespace DrabeTia.Migration.PTProcurementProjectData.MigrationScripts
                         // Snapshots property, or one that already has values, keeps what it has.
                         if ((null != snapshotProp) && (!snapshotProp.HasValues))
                         {
-                            // Each new snapshot list uses the current counter value, and the
-                            // counter then goes up by one, so IDs are handed out in the order the
-                            // array gives.
+                            // The counter holds the last ID in use, so each new snapshot list
+                            // reserves the next one, in the order the array gives.
+                            puid = puid + 1;
+
                             demand[SnapshotProp] =
                                 SnapshotsData.GetPTDemandSnapshotsListModelData(puid.Value);
-
-                            puid = puid + 1;
                         }
 
                         Progress += progressPart;

@@ -78,14 +78,14 @@ namespace DrabeTia.Migration.PTProcurementProjectData.MigrationScripts
                         // Entities from demand-section that does not have any snapshot yet
                         if (null != snapshotProp)
                         {
-                            // An empty snapshot value gets a fresh list whose ID comes from the
-                            // counter, which then goes up by one.
+                            // An empty snapshot value gets a fresh list with the next ID after
+                            // the counter, which holds the last ID in use.
                             if (!snapshotProp.HasValues)
                             {
+                                puid = puid + 1;
+
                                 functionalDemand[SnapshotProp] =
                                     SnapshotsData.GetPTFunctionalDemandSnapshotsListModelData(puid.Value);
-
-                                puid = puid + 1;
                             }
                             else
                             {

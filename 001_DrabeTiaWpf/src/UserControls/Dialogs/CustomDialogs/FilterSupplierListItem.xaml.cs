@@ -1,5 +1,4 @@
 using DrabeTia.Core.ViewModels;
-using DrabeTia.Core.ViewModels.Filter;
 using System.Windows.Controls;
 
 namespace DrabeTia.Wpf.UserControls.Dialogs.CustomDialogs

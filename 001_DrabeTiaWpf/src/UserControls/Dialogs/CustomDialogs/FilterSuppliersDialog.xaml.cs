@@ -1,6 +1,5 @@
 using DrabeTia.Core.ViewModels;
 using DrabeTia.Core.ViewModels.Dialogs;
-using DrabeTia.Core.ViewModels.Filter;
 using System.Windows.Controls;
 
 namespace DrabeTia.Wpf.UserControls.Dialogs.CustomDialogs;

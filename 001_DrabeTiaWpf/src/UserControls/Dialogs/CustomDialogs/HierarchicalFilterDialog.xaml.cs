@@ -1,4 +1,3 @@
-using DrabeTia.Core.ViewModels.Filter;
 using DrabeTia.Core.ViewModels;
 using System.Windows;
 using System.Windows.Controls;

@@ -1,7 +1,5 @@
-using DrabeTia.Core.Controller;
 using DrabeTia.Core.Managers;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.PTServerModels.Enums;
 using DrabeTia.Core.ViewModels;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using System.Windows;

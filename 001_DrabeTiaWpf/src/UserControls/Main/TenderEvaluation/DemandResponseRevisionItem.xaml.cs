@@ -1,6 +1,4 @@
-using DrabeTia.Core.Controller;
 using DrabeTia.Core.Models;
-using DrabeTia.Core.PTServerModels.Enums;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using System.Windows;
 using System.Windows.Controls;

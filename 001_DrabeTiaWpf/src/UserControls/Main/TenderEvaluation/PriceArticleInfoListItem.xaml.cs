@@ -1,4 +1,3 @@
-using DrabeTia.Core.Controller;
 using DrabeTia.Core.ViewModels.PTViewModels;
 using System.Windows;
 using System.Windows.Controls;

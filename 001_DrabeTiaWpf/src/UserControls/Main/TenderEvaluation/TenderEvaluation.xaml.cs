@@ -3,10 +3,8 @@ using System.Windows;
 using System.Windows.Controls;
 using DrabeTia.Wpf.Windows;
 using DrabeTia.Core;
-using DrabeTia.Core.Controller;
 using DrabeTia.Core.Managers;
 using DrabeTia.Wpf.Managers;
-using DrabeTia.Wpf.DialogBoxes;
 
 namespace DrabeTia.Wpf.UserControls.Main.TenderEvaluation
 {
