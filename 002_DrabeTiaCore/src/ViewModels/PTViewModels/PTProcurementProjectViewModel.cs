@@ -411,7 +411,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
             // first, because the phrase builder and the builders are reached through it.
             Project = aProject;
 
-            ExportRfqFileCommand = new RelayCommand(ExportRfqFileAction, CanExport);
+            ExportRfqFileCommand = new AsyncRelayCommand(ExportRfqFileActionAsync, CanExport);
             CalculateWeightCommand = new RelayCommand(CalculateWeightAction, () => _project != null);
             ImportRfqResponseCommand = new AsyncRelayCommand<PTRespondingCompanyViewModel>(ImportRfqResponseAction);
             CollapseAllCommand = new RelayCommand<ProjectHierarchyExpandedFlags>(CollapseAllAction);
@@ -568,7 +568,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
             return result;
         }
 
-        private void ExportRfqFileAction()
+        private async Task ExportRfqFileActionAsync()
         {
             if (!Root.LicenseHelper.HasValidLicenseWithPrompt(GetWindowViewModel(), FeatureType.Basic))
             {
@@ -582,10 +582,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
 
                 var iOHandler = new IOHandler(GetRoot());
 
-                // The returned task is not awaited. The success dialog can therefore appear before
-                // the export finishes, and exceptions raised later in the export do not reach the
-                // catch below.
-                iOHandler.ExportTenderAsync(TendersIOOptions.TenderExport, this, currentFile);
+                await iOHandler.ExportTenderAsync(TendersIOOptions.TenderExport, this, currentFile);
 
                 Root.DialogHelper.ShowSuccessfulFileSaveDialog(GetWindowViewModel(),
                                                                currentFile,
