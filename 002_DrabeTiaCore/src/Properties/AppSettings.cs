@@ -2,7 +2,6 @@ using System.Collections.Specialized;
 using System.Globalization;
 using System.Reflection;
 using Newtonsoft.Json;
-using DrabeTia.Core.Helpers.Json;
 using DrabeTia.Core.Localization;
 using DrabeTia.Core.Models;
 using DrabeTia.Core.Models.AppSettings;
@@ -30,9 +29,11 @@ namespace DrabeTia.Core.Properties
         private static string Unquote(string aValue) => aValue.StartsWith('"') ? JsonConvert.DeserializeObject<string>(aValue) : aValue;
 
         /// <summary>
-        /// A JsonValue setting holds its value as JSON text of the declared type.
+        /// A JsonValue setting holds its value as JSON text of the declared type: key-value pairs as
+        /// Key and Value properties, list items with their "$type".
         /// </summary>
-        private static T FromJsonValue<T>(JsonValue aValue) => PTJsonConvert.DeserializeObject<T>(aValue.ValueJson);
+        private static T FromJsonValue<T>(JsonValue aValue) =>
+            JsonConvert.DeserializeObject<T>(aValue.ValueJson, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Objects });
 
         private static List<string> ToList(StringCollection someValues) => someValues.Cast<string>().ToList();
 
