@@ -379,7 +379,7 @@ namespace DrabeTia.Core.ViewModels.Forms
             var currency = _currency.SelectedValue.Data as string;
 
             return
-                !Equals(_fileLocation.Value,                               aProject?.FilePath        ) ||
+                !Equals(_fileLocation.Value,                               aProject?.FilePath != null ? new Uri(aProject.FilePath) : null) ||
                 !aProject.ProjectName.IsTantamount(                        ProjectName.Value         ) ||
                 !_projectNumber.Value.IsTantamount(                        aProject?.ProjectCode     ) ||
                 !_projectMembers.Value.IsTantamount(                       aProject?.ProjectMembers  ) ||
