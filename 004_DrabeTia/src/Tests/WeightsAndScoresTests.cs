@@ -1,0 +1,155 @@
+using System.Globalization;
+using DrabeTia.Core;
+using DrabeTia.Core.Exceptions;
+using DrabeTia.Core.Helpers;
+using DrabeTia.Core.Localization;
+using DrabeTia.Core.Models;
+using Xunit;
+
+namespace DrabeTia.Tests;
+
+/// <summary>
+/// Weights and scores (J18), and an evaluation saved on a response with the scores that follow
+/// (J21). The weight and summarize commands and the evaluation form are view models that need
+/// WPF, so the tests start at the core classes behind them: PTSummarizer on the project model,
+/// and the response model that the evaluation form writes.
+/// </summary>
+public class WeightsAndScoresTests
+{
+    [Fact]
+    public void Summarize_SupplierMeetingTheShallDemandAndAnsweringBetter_ScoresHigher()
+    {
+        var tender = new Tender();
+        var (document, shall, should) = tender.AddDocument();
+        var meets = tender.AddSupplier((shall, "Fully"), (should, "Mainly"));
+        var fails = tender.AddSupplier((shall, "None"), (should, "Partly"));
+
+        tender.CalculateWeightAndScores();
+
+        // Without functional demand documents or price lists, demand documents carry all the weight.
+        Assert.Equal(1, document.Weight, 6);
+        // The shall demand has no weight; it decides AreAllMandatoryDemandsMet.
+        Assert.Equal(0.67, meets.Scores.TotalScore, 6);
+        Assert.Equal(0.33, fails.Scores.TotalScore, 6);
+        Assert.True(meets.Scores.AreAllMandatoryDemandsMet);
+        Assert.False(fails.Scores.AreAllMandatoryDemandsMet);
+        Assert.Equal(0.67, meets.Scores.SubScores[document.PTUniqueID].Score, 6);
+        Assert.Equal(0.33, fails.Scores.SubScores[document.PTUniqueID].Score, 6);
+    }
+
+    [Fact]
+    public void SavedEvaluation_ComplianceChangedOnTheLatestRevision_ChangesTheScore()
+    {
+        var tender = new Tender();
+        var (_, shall, should) = tender.AddDocument();
+        var meets = tender.AddSupplier((shall, "Fully"), (should, "Mainly"));
+        var revised = tender.AddSupplier((shall, "Fully"), (should, "Partly"));
+        // A revised response with a new comment goes first in the supplier's list, as the latest revision.
+        tender.Answer(revised, should, "Partly", "Armrests added.", aRevision: true);
+        tender.CalculateWeightAndScores();
+        Assert.Equal(0.33, revised.Scores.TotalScore, 6);
+
+        // What EvaluateDemandFormViewModel.SaveResponse writes on the latest revision.
+        var latestRevision = should.RFQResponses.ListData.Single(r => r.CompanyId == revised.PTUniqueID)[0];
+        latestRevision.ComplianceIndex = Tender.OptionIndex(should, "Fully");
+        latestRevision.PublicResponseToDemand = "The armrests meet the demand.";
+        latestRevision.IsEvaluationDone = true;
+        // The summarize command calculates the scores only.
+        new PTSummarizer(TestRoot.Instance).CalculateScores(tender.Project);
+
+        Assert.Equal(1, revised.Scores.TotalScore, 6);
+        Assert.True(revised.Scores.TotalScore > meets.Scores.TotalScore);
+    }
+
+    [Fact]
+    public void CalculateWeight_LockedDocumentWeight_IsKeptAndTheOtherDocumentTakesTheRest()
+    {
+        var tender = new Tender();
+        var (locked, _, lockedShould) = tender.AddDocument();
+        var (other, _, otherShould) = tender.AddDocument();
+        // What the document's weight form saves.
+        locked.Weight = 0.25;
+        locked.WeightType = EWeightType.UserSet;
+        locked.WeightIsLocked = true;
+        var supplier = tender.AddSupplier((lockedShould, "Fully"), (otherShould, "None"));
+
+        tender.CalculateWeightAndScores();
+
+        Assert.Equal(0.25, locked.Weight, 6);
+        Assert.Equal(0.75, other.Weight, 6);
+        Assert.Equal(0.25, supplier.Scores.TotalScore, 6);
+    }
+
+    [Theory]
+    [InlineData(0.4, true)]   // the proportions sum to 0.9
+    [InlineData(0.6, true)]   // to 1.1
+    [InlineData(0.54, false)] // to 1.04, within the tolerance of 0.05
+    public void CalculateWeight_DocumentTypeProportionsNotSummingToOne_Throws(double aPriceListsWeight, bool aThrows)
+    {
+        var tender = new Tender();
+        tender.AddDocument();
+        tender.Project.DocumentTypeWeightProportions = new()
+        {
+            TotalDemandDocumentsWeight = 0.3,
+            TotalFunctionalDemandDocumentsWeight = 0.2,
+            TotalPriceListsWeight = aPriceListsWeight
+        };
+
+        var exception = Record.Exception(() => new PTSummarizer(TestRoot.Instance).CalculateWeight(tender.Project));
+
+        if (aThrows)
+            Assert.Equal(LocStrings.Exception_SumOfWeightDistribution, Assert.IsType<PTException>(exception).LocString);
+        else
+            Assert.Null(exception);
+    }
+
+    /// <summary>
+    /// A project built with PTBuilder, with demand documents and suppliers whose answers are
+    /// stored as the tender importer stores them.
+    /// </summary>
+    private sealed class Tender
+    {
+        private static readonly CultureInfo English = CultureInfo.GetCultureInfo("en");
+        private readonly IRoot _root = TestRoot.Instance;
+        public PTProcurementProject Project = TestRoot.Instance.PTBuilder.CreateProject("Office chairs", "chairs.pt", aProjectLanguage: English);
+
+        public (PTDocumentModel, PTDemandModel Shall, PTDemandModel Should) AddDocument()
+        {
+            var document = _root.PTBuilder.CreateInProject_DemandDocument(ref Project);
+            var shall = _root.PTBuilder.CreateDemand(ref Project, "The chair shall be adjustable.",
+                _root.LanguageManager.Resolve(English, LocStrings.DemandComplianceType_ShallDemand));
+            var should = _root.PTBuilder.CreateDemand(ref Project, "The chair should have armrests.",
+                _root.LanguageManager.Resolve(English, _root.ApplicationViewModel.AppSettings.DefaultShouldDemandKey));
+            document.ListData.AddRange([shall, should]);
+            return (document, shall, should);
+        }
+
+        public PTCompanyInfoModel AddSupplier(params (PTDemandModel Demand, string Option)[] someAnswers)
+        {
+            var company = _root.PTBuilder.CreateCompanyInfoModel(ref Project);
+            Project.RespondingCompanies.Add(company);
+            foreach (var (demand, option) in someAnswers) Answer(company, demand, option);
+            return company;
+        }
+
+        public void Answer(PTCompanyInfoModel aCompany, PTDemandModel aDemand, string anOption, string aComment = null, bool aRevision = false)
+        {
+            var response = _root.PTBuilder.CreateRFQResponseModel(ref Project, aCompany.PTUniqueID);
+            response.ComplianceIndex = OptionIndex(aDemand, anOption);
+            response.Comment = aComment;
+            var responses = aDemand.RFQResponses;
+            _root.PTBuilder.AddToProject_RFQResponseAnswer(ref Project, ref responses, response, aCompany.PTUniqueID, aRevision, EPTTypes.Demand);
+        }
+
+        public static int OptionIndex(PTDemandModel aDemand, string anOption) =>
+            aDemand.DemandAndComplianceType.Options.FindIndex(o => o.Key == anOption);
+
+        /// <summary>The weight command, then the summarize command.</summary>
+        public void CalculateWeightAndScores()
+        {
+            var summarizer = new PTSummarizer(_root);
+            summarizer.CalculateWeight(Project);
+            summarizer.CalculateScores(Project);
+        }
+    }
+}
