@@ -31,6 +31,15 @@ namespace DrabeTia.Wpf
 
         public App()
         {
+            // Zero timeout returns at once. The first instance already owns the mutex from
+            // construction, so its wait succeeds. A later instance gets false and exits with code
+            // 0 before it opens the settings file, which the first instance holds.
+            if (!_mutex.WaitOne(TimeSpan.Zero, true))
+            {
+                Environment.Exit(0);
+                return;
+            }
+
             // Arguments are positional and must follow Root.Init's parameter order. The inline
             // notes name two of the null slots.
             _root = Root.Init(
@@ -63,16 +72,6 @@ namespace DrabeTia.Wpf
 
         private void OnAppStartup(object sender, StartupEventArgs e)
         {
-            // Zero timeout returns at once. The first instance already owns the mutex from
-            // construction, so its wait succeeds. A later instance gets false and exits with code
-            // 0 before any window exists.
-            if (!_mutex.WaitOne(TimeSpan.Zero, true))
-            {
-                Environment.Exit(0);
-                return;
-            }
-
-
             ApplicationViewModel tAppViewModel = _root.ApplicationViewModel;
             
             // 1. Open Start Window
