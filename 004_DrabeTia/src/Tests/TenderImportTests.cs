@@ -1,4 +1,3 @@
-using System.Globalization;
 using DrabeTia.Core.DocumentHandling;
 using DrabeTia.Core.Exceptions;
 using DrabeTia.Core.Localization;
@@ -17,7 +16,6 @@ namespace DrabeTia.Tests;
 /// </summary>
 public class TenderImportTests
 {
-    private static readonly CultureInfo English = CultureInfo.GetCultureInfo("en");
 
     [Fact]
     public void ImportResponse_AddsTheCompanyWithItsAnswersOnTheDemands()
@@ -100,16 +98,10 @@ public class TenderImportTests
     /// </summary>
     private static (PTProcurementProject, PTDemandModel Shall, PTDemandModel Should) CreateProject()
     {
-        var root = TestRoot.Instance;
-        var project = root.PTBuilder.CreateProject("Office chairs", "chairs.pt", aProjectLanguage: English);
-        var document = root.PTBuilder.CreateInProject_DemandDocument(ref project);
+        var tender = new Tender();
+        var (document, shall, should) = tender.AddDocument();
         document.Title = "Requirements";
-        var shall = root.PTBuilder.CreateDemand(ref project, "The chair shall be adjustable.",
-            root.LanguageManager.Resolve(English, LocStrings.DemandComplianceType_ShallDemand));
-        var should = root.PTBuilder.CreateDemand(ref project, "The chair should have armrests.",
-            root.LanguageManager.Resolve(English, root.ApplicationViewModel.AppSettings.DefaultShouldDemandKey));
-        document.ListData.AddRange([shall, should]);
-        return (project, shall, should);
+        return (tender.Project, shall, should);
     }
 
     /// <summary>
