@@ -302,7 +302,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.FunctionalDemands
             if (demand == null)
             {
                 demandDidNotExist = true;
-                demand = new PTFunctionalDemandViewModel(Root.PTBuilder.CreateFunctionalDemand(ref aProjectUpdatedModel, newDemandTitle, newEvalMethod));
+                demand = new PTFunctionalDemandViewModel(Root.PTBuilder.CreateFunctionalDemand(ref aProjectUpdatedModel, newDemandTitle, newEvalMethod, false, 6));
             }
             // if the demand did exist, update it
             else
