@@ -57,4 +57,20 @@ public class DemandParsingTests
         Assert.Equal(new[] { "shall", "must", "forbidden", "prohibited", "mandatory", "required" }, shallKeywords.Keywords);
         Assert.Equal(2, project.Keywords[english].Count);
     }
+
+    [Fact]
+    public void SearchPhraseRootGroups_AreReadonlyAndShowTheirTexts_AUsersGroupKeepsItsName()
+    {
+        // The phrase panel's group row shows a title through TryLocalizeConverter (LanguageManager.TryResolve)
+        // and enables Delete only for a group that is not read-only.
+        var root = TestRoot.Instance;
+        var settings = root.ApplicationViewModel.AppSettings.AppSettings;
+        PTPhraseGroupModel[] roots = [settings.StandardSearchPhrases, settings.CustomSearchPhrases, root.PTPhraseBuilder.InitializeProjectSearchPhrases()];
+
+        Assert.All(roots, group => Assert.True(group.IsReadonly));
+        Assert.Equal(["Standard search phrases", "My search phrases", "Project search phrases"], roots.Select(group => root.LanguageManager.TryResolve(group.Title)));
+        var usersGroup = root.PTPhraseBuilder.CreateShallPhraseGroup("Chairs");
+        Assert.False(usersGroup.IsReadonly);
+        Assert.Equal("Chairs", root.LanguageManager.TryResolve(usersGroup.Title));
+    }
 }
