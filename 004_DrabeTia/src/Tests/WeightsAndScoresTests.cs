@@ -77,6 +77,9 @@ public class WeightsAndScoresTests
         Assert.Equal(0.25, locked.Weight, 6);
         Assert.Equal(0.75, other.Weight, 6);
         Assert.Equal(0.25, supplier.Scores.TotalScore, 6);
+        // The segmented results chart stacks each document's sub-score times its weight, which
+        // adds up to the total score.
+        Assert.Equal(supplier.Scores.TotalScore, new[] { locked, other }.Sum(d => supplier.Scores.SubScores[d.PTUniqueID].Score * d.Weight), 6);
     }
 
     [Theory]

@@ -15,16 +15,22 @@ namespace DrabeTia.Core.ViewModels.PTViewModels.Charts
     {
         private readonly PTTenderResultsViewModel _tenderResults;
         private readonly ChartSeriesType _seriesType;
+        private readonly bool _isWeighted;
 
         public DividedSummaryPerSupplierViewModel(PTTenderResultsViewModel aTenderResults)
             : this(aTenderResults, ChartSeriesType.Column)
         {
         }
 
-        protected DividedSummaryPerSupplierViewModel(PTTenderResultsViewModel aTenderResults, ChartSeriesType aSeriesType)
+        /// <summary>
+        /// anIsWeighted gives each point the document's sub-score times the document weight, so that
+        /// a supplier's points add up to its total score.
+        /// </summary>
+        protected DividedSummaryPerSupplierViewModel(PTTenderResultsViewModel aTenderResults, ChartSeriesType aSeriesType, bool anIsWeighted = false)
         {
             _tenderResults = aTenderResults;
             _seriesType = aSeriesType;
+            _isWeighted = anIsWeighted;
 
             // New scores or another set of visible suppliers change the chart.
             PropertyChangedEventManager.AddHandler(aTenderResults, (aSender, someEventArgs) =>
@@ -74,7 +80,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels.Charts
                             Label = document.Title,
                             Title = supplier.Title,
                             Weight = document.Weight,
-                            Value = supplier.Scores.SubScores.TryGetValue(document.PTUniqueID, out PTSubScoreViewModel subScore) ? subScore.Score : 0
+                            Value = supplier.Scores.SubScores.TryGetValue(document.PTUniqueID, out PTSubScoreViewModel subScore) ? subScore.Score * (_isWeighted ? document.Weight : 1) : 0
                         }).ToList()
                     });
                 }
