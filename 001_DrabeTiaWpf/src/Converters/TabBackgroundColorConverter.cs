@@ -15,8 +15,8 @@ namespace DrabeTia.Wpf.Converters
 		public object Convert(object[] someValues, Type aTargetType, object aParameter, System.Globalization.CultureInfo aCultureInfo)
 		{
 			var tabControl = someValues[0] as TabControl;
-			var index = tabControl.Items.IndexOf(someValues[1]);
-			var amountTabs = tabControl.Items.Count;
+			var index = tabControl != null ? tabControl.Items.IndexOf(someValues[1]) : -1;
+			var amountTabs = tabControl != null ? tabControl.Items.Count : 0;
 			var selectedGradientBrush = someValues[2] as LinearGradientBrush;
 			var tabBackgroundColor = Colors.Magenta;
 			if (tabControl != null && selectedGradientBrush != null && amountTabs > 1)
