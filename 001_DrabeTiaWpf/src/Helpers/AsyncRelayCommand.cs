@@ -12,7 +12,7 @@ namespace DrabeTia.Wpf.Helpers
     /// </item>
     /// </list>
     /// </summary>
-    public class AsyncRelayCommand<T> : Core.MVVM.AsyncRelayCommand<T>
+    public class AsyncRelayCommand<T> : Core.MVVM.AsyncRelayCommand<T>, ICommand
     {
         #region Public
         /// <summary>
