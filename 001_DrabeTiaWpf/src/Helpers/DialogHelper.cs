@@ -121,17 +121,22 @@ namespace DrabeTia.Wpf.Helpers
             {
                 const string dialogFilter = "Excel Workbook|*.xlsx|All Files|*.*";
                 const string dialogDefaultExtension = ".xlsx";
-                await ShowOpenFileDialogAsync(async (aValue) =>
+                Task? openTask = null;
+                await ShowOpenFileDialogAsync((aValue) =>
                 {
                     if (anOnOpenCommand is Core.MVVM.AsyncRelayCommand<string> asyncCommand)
                     {
-                        await asyncCommand.ExecuteAsync(aValue);
+                        openTask = asyncCommand.ExecuteAsync(aValue);
                     }
                     else
                     {
                         anOnOpenCommand.Execute(aValue);
                     }
                 }, dialogFilter, dialogDefaultExtension);
+                if (openTask != null)
+                {
+                    await openTask;
+                }
             }
         }
 
