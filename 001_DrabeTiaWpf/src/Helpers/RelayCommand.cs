@@ -5,7 +5,7 @@ using System.Windows.Input;
 
 namespace DrabeTia.Wpf.Helpers
 {
-    public class RelayCommand : DrabeTia.Core.MVVM.RelayCommand
+    public class RelayCommand : DrabeTia.Core.MVVM.RelayCommand, ICommand
     {
         /// <summary>
         /// Hooks into WPF's CommandManager so CanExecute is requeried on input and focus changes
@@ -21,7 +21,7 @@ namespace DrabeTia.Wpf.Helpers
         public RelayCommand(Action anExecuteAction, Func<bool> aCanExecuteAction) : base(anExecuteAction, aCanExecuteAction) { }
     }
 
-    public class RelayCommand<T> : DrabeTia.Core.MVVM.RelayCommand<T>
+    public class RelayCommand<T> : DrabeTia.Core.MVVM.RelayCommand<T>, ICommand
     {
         public new event EventHandler CanExecuteChanged
         {
@@ -33,7 +33,7 @@ namespace DrabeTia.Wpf.Helpers
         public RelayCommand(Action<T> anExecuteAction, Predicate<T> aCanExecuteAction) : base(anExecuteAction, aCanExecuteAction) { }
     } 
 
-    public class AsyncRelayCommand : DrabeTia.Core.MVVM.AsyncRelayCommand
+    public class AsyncRelayCommand : DrabeTia.Core.MVVM.AsyncRelayCommand, ICommand
     {
         public new event EventHandler CanExecuteChanged
         {
