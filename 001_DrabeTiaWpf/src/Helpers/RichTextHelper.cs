@@ -87,8 +87,8 @@ namespace DrabeTia.Wpf.Helpers
             string hyperlinkText = (aLocString != null) ? _root.LanguageManager.Resolve(aLocString) : aUri.OriginalString;
 
             return string.Format("<Hyperlink Command=\"{{Binding RelativeSource={{RelativeSource AncestorType=TextBlock}},\r\n                Converter={{StaticResource NavigateToUrlCommandConverter}}}}\"\r\n                CommandParameter=\"{0}\">{1}</Hyperlink>",
-                                 aUri,
-                                 hyperlinkText);
+                                 System.Security.SecurityElement.Escape(aUri.ToString()),
+                                 System.Security.SecurityElement.Escape(hyperlinkText));
         }
 
         #endregion
