@@ -284,8 +284,8 @@ namespace DrabeTia.Wpf.Managers.IO
                 var projectAsJsonString = PTJsonConvert.SerializeObject(aProject);
 
                 // The backup is taken from the file on disk before it is truncated, so it holds
-                // the previous save. The file is opened with FileShare.Read, which allows
-                // File.Copy to read it.
+                // the previous save. The open project stream is copied directly, as the file is
+                // held with write access and cannot be opened again for copying.
                 if (shouldCallBackupLogic)
                     CreateBackup(CurrentFile);
 
@@ -395,7 +395,16 @@ namespace DrabeTia.Wpf.Managers.IO
                 Directory.CreateDirectory(backupPath);
 
             // File.Copy does not overwrite, so two backups in the same millisecond throw.
-            File.Copy(aFilePath, backupFilePath);
+            if (_projectFileStream != null && aFilePath == _currentFilePath)
+            {
+                _projectFileStream.Position = 0;
+                using (var backupStream = new FileStream(backupFilePath, FileMode.CreateNew, FileAccess.Write))
+                {
+                    _projectFileStream.CopyTo(backupStream);
+                }
+            }
+            else
+                File.Copy(aFilePath, backupFilePath);
             // The object is created only for the IsReadOnly setter, which applies the attribute to
             // the file at once.
             new FileInfo(backupFilePath) { IsReadOnly = true };
