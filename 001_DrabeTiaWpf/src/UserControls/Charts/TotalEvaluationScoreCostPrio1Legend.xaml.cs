@@ -28,7 +28,11 @@ namespace DrabeTia.Wpf.UserControls.Charts
         {
             get => _series;
             // The list is stored as given, and it may be null.
-            set => _series = value;
+            set
+            {
+                _series = value;
+                OnPropertyChanged(nameof(Series));
+            }
         }
 
         /// <inheritdoc/>
