@@ -9,7 +9,7 @@ namespace DrabeTia.Core.Converters
 {
     /// <summary>
     /// A converter to deserialize <see cref="KeyValuePair{TKey, TValue}"/> where TKey is a string and
-    /// TValue is a <see cref="IPTModelBase"/>
+    /// TValue is a <see cref="IPTObjectBase"/>
     /// </summary>
     public class PTObjectKeyValuePairConverter : JsonConverter
     {
@@ -97,9 +97,9 @@ namespace DrabeTia.Core.Converters
 
         public override bool CanConvert(Type anObjectType)
         {
-            // This check names KeyValuePair<string, IPTModelBase>, while ReadJson and WriteJson
-            // handle KeyValuePair<string, IPTObjectBase>.
-            return (typeof(KeyValuePair<string, IPTModelBase>).IsAssignableFrom(anObjectType)) ||
+            // This check names KeyValuePair<string, IPTObjectBase>, the pair ReadJson and WriteJson
+            // handle.
+            return (typeof(KeyValuePair<string, IPTObjectBase>).IsAssignableFrom(anObjectType)) ||
                 (typeof(KeyValuePair<LocString, double>).IsAssignableFrom(anObjectType));
         }
 
