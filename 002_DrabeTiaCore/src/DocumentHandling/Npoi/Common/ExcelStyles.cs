@@ -521,6 +521,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
 				BorderStyle.None
 				);
 
+			UnlockedHeaderCellStyle.IsLocked = false;
 			UnlockedHeaderCellStyle.WrapText = true;
 			// "@" is the text format, so entered values are stored as typed, for example leading
 			// zeros in numbers. Without it, Excel may turn such values into numbers or dates.
@@ -541,6 +542,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
 				BorderStyle.None
 				);
 
+			UnlockedItalicHeaderCellStyle.IsLocked = false;
 			UnlockedItalicHeaderCellStyle.WrapText = true;
 
 			var font = GetMainFont(ref aWorkbook, true, true);
@@ -558,6 +560,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
 				BorderStyle.None
 				);
 
+			UnlockedItalicHeaderWithRightBorderCellStyle.IsLocked = false;
 			UnlockedItalicHeaderWithRightBorderCellStyle.WrapText = true;
 
 			var font = GetMainFont(ref aWorkbook, true, true);
@@ -575,6 +578,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
 				BorderStyle.None
 				);
 
+			UnlockedItalicHeaderWithLeftBorderCellStyle.IsLocked = false;
 			UnlockedItalicHeaderWithLeftBorderCellStyle.WrapText = true;
 
 			var font = GetMainFont(ref aWorkbook, true, true);
