@@ -92,17 +92,19 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
 
         /// <summary>
         /// Only paths containing ".xlsx" after the first character are accepted; everything else
-        /// throws. The stream is not closed here.
+        /// throws. The stream is closed once the workbook has been read.
         /// </summary>
         protected IWorkbook ReadWorkbook(in string aFilePath)
         {
             IWorkbook workbook = null;
 
-            FileStream fileStream = new FileStream(aFilePath, FileMode.Open, FileAccess.Read);
-            if (aFilePath.IndexOf(".xlsx", StringComparison.OrdinalIgnoreCase) > 0)
-                workbook = new XSSFWorkbook(fileStream);
-            else
-                throw AssertHelpers.CreateException<ArgumentException>(this, LocStrings.Exception_UnsupportedFileType, aFilePath);
+            using (FileStream fileStream = new FileStream(aFilePath, FileMode.Open, FileAccess.Read))
+            {
+                if (aFilePath.IndexOf(".xlsx", StringComparison.OrdinalIgnoreCase) > 0)
+                    workbook = new XSSFWorkbook(fileStream);
+                else
+                    throw AssertHelpers.CreateException<ArgumentException>(this, LocStrings.Exception_UnsupportedFileType, aFilePath);
+            }
             return workbook;
         }
 
