@@ -52,8 +52,8 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
                         string tableToken = _root.ApplicationViewModel.AppSettings.Caption;
                         if (styleName.Contains(tableToken) ||
                             styleId.Contains(tableToken) ||
-                            name.Contains(tableToken) ||
-                            styleIdName.Contains(tableToken) ||
+                            (name?.Contains(tableToken) ?? false) ||
+                            (styleIdName?.Contains(tableToken) ?? false) ||
                             (paraString.ToLowerInvariant().Contains("tabell")) ||
                             (paraString.Contains("table")))
                         {
