@@ -829,9 +829,9 @@ public class NpoiWordReader : IPTIO, ISetRoot, IDisposable
 
             _fileStream = new FileStream(
                 aPath,
-                FileMode.OpenOrCreate,
-                FileAccess.ReadWrite,
-                FileShare.Read,
+                FileMode.Open,
+                FileAccess.Read,
+                FileShare.ReadWrite,
                 bufferSize: 4096,
                 useAsync: true);
 
@@ -919,13 +919,18 @@ public class NpoiWordReader : IPTIO, ISetRoot, IDisposable
 
         OpenStorage(aPath);
         
-        if (CurrentFile != null)
+        try
         {
-            xdoc = new XWPFDocument(
-                NPOI.OpenXml4Net.OPC.OPCPackage.Open(_fileStream));
+            if (CurrentFile != null)
+            {
+                xdoc = new XWPFDocument(
+                    NPOI.OpenXml4Net.OPC.OPCPackage.Open(_fileStream));
+            }
         }
-
-        CloseStorage();
+        finally
+        {
+            CloseStorage();
+        }
 
         return xdoc;
     }
