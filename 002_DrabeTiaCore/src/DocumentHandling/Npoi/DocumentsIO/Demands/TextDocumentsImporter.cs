@@ -572,7 +572,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
 		private bool GetYesNoByValue(PTTextDocumentsIOConfigModel someConfigs, in string aValue)
 		{
 			// A value missing from YesNoMapper, including blank text, falls back to DefaultYesNo.
-			if (someConfigs.YesNoMapper.TryGetValue(aValue, out var result))
+			if (aValue != null && someConfigs.YesNoMapper.TryGetValue(aValue, out var result))
 				return result;
 
 			return someConfigs.DefaultYesNo;
