@@ -55,9 +55,15 @@ public sealed class FunctionalDemandDocumentsExporter : NpoiExcelIO
         }
         else
         {
-            // This appends to the caller's list, so the caller's list also gains the mandatory
+            // This appends to the caller's list, so the caller's list also gains the missing mandatory
             // columns. They land after the requested ones and are hidden later in InsertHeaders.
-            someColumnTitles.AddRange(_constants.GetAllMandatoryTableColumnTitles());
+            foreach (LocString mandatoryTitle in _constants.GetAllMandatoryTableColumnTitles())
+            {
+                if (!someColumnTitles.Contains(mandatoryTitle))
+                {
+                    someColumnTitles.Add(mandatoryTitle);
+                }
+            }
         }
 
         InsertData(ref configModel, ref aSheet, aFunctionalDemandDocument.Title, in someColumnTitles, in aFunctionalDemandDocument);
