@@ -48,6 +48,8 @@ public class FunctionalDemandImportTests
         Fill(3, LocStrings.DemandTable_Header_Importance, languageManager.Resolve(english, LocStrings.Export_ImportanceOption_LessImportant));
         for (var points = 0; points <= 5; points++) Fill(3, levels[points], $"{points} points");
         Fill(4, LocStrings.DemandTable_Header_DemandStatement, "Describe the warranty.");
+        // Typed in capitals, which the sheet's importance dropdown accepts.
+        Fill(4, LocStrings.DemandTable_Header_Importance, languageManager.Resolve(english, LocStrings.Export_ImportanceOption_VeryImportant).ToUpperInvariant());
         Fill(4, LocStrings.FunctionalDemandDialogBox_Label_Req_5, "Ten years");
         Fill(4, LocStrings.FunctionalDemandDialogBox_Label_Req_None, "None");
         using (var file = File.Create(path)) workbook.Write(file);

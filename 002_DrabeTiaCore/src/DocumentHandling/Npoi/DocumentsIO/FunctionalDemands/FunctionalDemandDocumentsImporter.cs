@@ -419,10 +419,18 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.FunctionalDemands
         private double GetWeightByImportanceValue(in Dictionary<string, double> anImportanceWeightMapper, in string anImportanceValue)
         {
             // An empty importance cell gives weight 1, the same as the default in HandleDemand. A
-            // non-empty value that is not a mapper key throws KeyNotFoundException.
+            // non-empty value is matched to a mapper key ignoring case, as the sheet's dropdown
+            // accepts it in any case; a value that is no mapper key throws KeyNotFoundException.
             if (String.IsNullOrWhiteSpace(anImportanceValue))
             {
                 return 1;
+            }
+            foreach (var importanceKey in anImportanceWeightMapper.Keys)
+            {
+                if (String.Equals(importanceKey, anImportanceValue, StringComparison.OrdinalIgnoreCase))
+                {
+                    return anImportanceWeightMapper[importanceKey];
+                }
             }
             return anImportanceWeightMapper[anImportanceValue];
         }
