@@ -539,8 +539,8 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
             #endregion
 
             #region writes doc at end region
-            // Write errors are not rethrown. The outcome is decided afterwards from the file on
-            // disk.
+            // Write errors are not rethrown. A failed write returns false; otherwise the outcome
+            // is decided afterwards from the file on disk.
             try
             {
                 // FileMode.Create overwrites and truncates any existing file at path. The using
@@ -553,6 +553,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
             catch(Exception e)
             {
                 string s = e.Message;
+                return osResult;
             }
 
             // A missing file or a zero-length file both leave osResult false.
