@@ -45,17 +45,19 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
             IWorkbook vResult = null;
             try
             {
-                var vFileStream = new FileStream(aFileName, FileMode.Open, FileAccess.Read);
+                using (var vFileStream = new FileStream(aFileName, FileMode.Open, FileAccess.Read))
+                {
                 // ".xlsx" is tested first because every name containing ".xlsx" also contains
                 // ".xls". IndexOf > 0 means a name that starts with the extension is not matched.
                 if (aFileName.IndexOf(".xlsx", StringComparison.OrdinalIgnoreCase) > 0)
                 {
-                    // The stream is handed to the workbook and never closed here.
+                    // The stream is handed to the workbook and closed once the workbook has been read.
                     vResult = new XSSFWorkbook(vFileStream);
                 }
                 else if (aFileName.IndexOf(".xls", StringComparison.OrdinalIgnoreCase) > 0)
                 {
                     vResult = new HSSFWorkbook(vFileStream);
+                }
                 }
             }
             catch (System.Exception e)
@@ -96,13 +98,14 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
             //Sap
             var vData = new SapModelPriceList();
             var vVendorInfoData = new VendorInfo();
-            // The bound is exclusive of LastRowNum, which is itself a zero-based index, so the
-            // last row of the sheet is never visited.
-            for (int vCurrentRowNo = 0; vCurrentRowNo < vLastRowNo; vCurrentRowNo++)
+            // The bound includes LastRowNum, which is itself a zero-based index, so the
+            // last row of the sheet is visited.
+            for (int vCurrentRowNo = 0; vCurrentRowNo <= vLastRowNo; vCurrentRowNo++)
             {
-                // GetRow returns null for a row that was never written, and the next line
-                // dereferences it without a check.
+                // GetRow returns null for a row that was never written; such a row is
+                // skipped.
                 var vRow = aWorksheet.GetRow(vCurrentRowNo);
+                if (vRow == null) continue;
 
                 #region Extract VendorData
                 // Both label and value must be text cells; a numeric value, for example a numeric
@@ -294,9 +297,10 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
             int vLastRowNo = aWorksheet.LastRowNum;
             // Never filled; entries go straight into vResult.
             var vPriceEntities = new List<KeyValuePair<string, SapArticleInfo>>();
-            for (int i = 0; i < vLastRowNo; i++)
+            for (int i = 0; i <= vLastRowNo; i++)
             {
                 var vRow = aWorksheet.GetRow(i);
+                if (vRow == null) continue;
 
                 // Null checks come before the CellType checks; the && short-circuit keeps
                 // GetCell(n).CellType from running on a missing cell.
@@ -334,8 +338,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
         }
 
         /// <summary>
-        /// Parses into vData, but the return value is vVendorInfoData, which nothing in the loop
-        /// assigns, so callers always receive a fresh VendorInfo.
+        /// Parses into vData and returns the vendor info collected there.
         /// </summary>
         public  VendorInfo ExtractVendorInfoBruteForce(ISheet aWorksheet)
         {
@@ -346,9 +349,10 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
             //Sap
             var vData = new SapModelPriceList();
             var vVendorInfoData = new VendorInfo();
-            for (int vCurrentRowNo = 0; vCurrentRowNo < vLastRowNo; vCurrentRowNo++)
+            for (int vCurrentRowNo = 0; vCurrentRowNo <= vLastRowNo; vCurrentRowNo++)
             {
                 var vRow = aWorksheet.GetRow(vCurrentRowNo);
+                if (vRow == null) continue;
 
                 #region Extract VendorData
                 if (vRow.GetCell(1) != null && vRow.GetCell(2) != null && vRow.GetCell(1).CellType == CellType.String && vRow.GetCell(2).CellType == CellType.String)
@@ -455,7 +459,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
                 }
             }
 
-            return vVendorInfoData;
+            return vData.VendorInfoData;
         }
 
         /// <summary>
@@ -470,9 +474,10 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
             string colValue = "";
             //Sap
             var vData = new SapModelPriceList();
-            for (int vCurrentRowNo = 0; vCurrentRowNo < vLastRowNo; vCurrentRowNo++)
+            for (int vCurrentRowNo = 0; vCurrentRowNo <= vLastRowNo; vCurrentRowNo++)
             {
                 var vRow = aWorksheet.GetRow(vCurrentRowNo);
+                if (vRow == null) continue;
 
 
                 #region Extract VendorData
