@@ -28,8 +28,8 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists {
         #region Public methods
     
         /// <summary>
-        /// When column titles are given, the mandatory columns are appended to the caller's list
-        /// itself, so the caller's list grows on every call.
+        /// When column titles are given, the mandatory columns not already present are appended to
+        /// the caller's list itself.
         /// </summary>
         public void ExportDocument(in CultureInfo aDocumentLanguage, ref ISheet aSheet, in DocumentsIOOptions aDocumentIOType, in PTPriceListViewModel aPriceList, List<LocString> someColumnTitles = null) {
             
@@ -44,7 +44,11 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists {
                 someColumnTitles = _constants.GetAllTableColumnTitles();
             }
             else {
-                someColumnTitles.AddRange(_constants.GetAllMandatoryTableColumnTitles());
+                foreach (var vMandatoryTitle in _constants.GetAllMandatoryTableColumnTitles()) {
+                    if (!someColumnTitles.Contains(vMandatoryTitle)) {
+                        someColumnTitles.Add(vMandatoryTitle);
+                    }
+                }
             }
             
             // Data rows are written before the headers, so the header and title rows must already
