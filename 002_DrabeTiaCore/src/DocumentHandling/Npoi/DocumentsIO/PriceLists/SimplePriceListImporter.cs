@@ -109,7 +109,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
                                 }
                                 else
                                 {
-                                    GetTitleFromArticleInfo(tmpArticleInfo);
+                                    tmpArticleInfo.Title = GetTitleFromArticleInfo(tmpArticleInfo);
 
                                     tmpRowString = tmpRowString + ArticleInfoToStringRow(tmpArticleInfo);
                                 }
