@@ -430,6 +430,13 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.TendersIO.Demands
                     var locationCell = row.GetCell(9);
                     var locationExpectedValue = Root.LanguageManager.Resolve(LocStrings.DemandTable_Header_ChapterLevel_with_Placeholder, sectionCodeString, chapter.Title);
                     var cellLocationCellValue = NpoiExcelHelper.ConvertCellToString(locationCell);
+                    // Column 9 holds the chapter title as the exporter writes it, capitalised for a
+                    // chapter in the first level column.
+                    var titleExpectedValue = levelLocation == 0 ? chapter.Title.FirstLetterToUpperCase() : chapter.Title;
+                    if (!cellLocationCellValue.IsTantamount(titleExpectedValue))
+                    {
+                        documentErrors.Add(_constants.GetTitleAsLocStringFromColumnIndexInDemandDocument(9, false));
+                    }
 
                     var startColumn = 10;
 
