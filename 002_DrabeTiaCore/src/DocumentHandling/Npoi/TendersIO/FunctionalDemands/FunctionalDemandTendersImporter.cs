@@ -96,13 +96,19 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.TendersIO.FunctionalDemands
          }
 
          // Starts at row index 3, past the title and header rows. GetRow returns null for a row
-         // that does not exist, which this loop does not guard against.
+         // that does not exist, which is reported as a row count mismatch.
          for (int ii = 3; ii < rows + 3; ++ii)
          {
             // One-based row number as Excel shows it, used in messages. Row index 3 is shown as
             // row 4.
             int row = ii + 1; //To not display the ROW index that is ACTUALLY used in code but the one that is visible in Excel
             IRow dataRow = aSheet.GetRow(ii);
+            if (dataRow == null)
+            {
+               hasErrorsOnRows = true;
+               retVal.Errors.Add(new PTMessage(LocStrings.TenderImport_Validation_NumberOfRowsMismatch));
+               continue;
+            }
             PTFunctionalDemandModel demand = aFunctionalDemandDocument.ListData[ii-3] as PTFunctionalDemandModel;
 
 	         PTRFQResponseModel answer = null;
