@@ -327,7 +327,7 @@ public class FirstExtraction
                             if (!string.IsNullOrEmpty(letterString))
                             {
                                 first = false;
-                                if (boundingBoxes.Count > 0 && !content.Equals(" ") && !content.Equals(""))
+                                if (!boundingBoxAdded && !content.Equals(" ") && !content.Equals(""))
                                 {
                                     boundingBox.Content = content.Trim();
                                     // Each run of digits becomes one '@'. For example, "Page 12 of
