@@ -630,10 +630,10 @@ namespace DrabeTia.Core.Factories
 
         public static string CalculateMD5Hash(string aDataString)
         {
-            // ASCII encoding replaces every non-ASCII character with '?', so strings that differ
-            // only in such characters get the same hash. A null string is not turned into an empty
+            // UTF-8 encoding keeps every character distinct and gives the same bytes as ASCII for
+            // ASCII-only text. A null string is not turned into an empty
             // hash here, unlike a null array.
-            return CalculateMD5Hash(Encoding.ASCII.GetBytes(aDataString));
+            return CalculateMD5Hash(Encoding.UTF8.GetBytes(aDataString));
         }
 
         public static string CalculateMD5Hash(byte[] aDataArr)
