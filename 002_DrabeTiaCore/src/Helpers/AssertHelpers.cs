@@ -69,14 +69,14 @@ namespace DrabeTia.Core.Helpers
         [DoesNotReturn]
         public static void Throw<E>(this object aCaller, LocString aMessage, Exception anInnerException) where E : Exception, new()
         {
-            throw CreateException<E>(aCaller, aMessage, anInnerException);
+            throw CreateException(aCaller, aMessage, anInnerException);
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DoesNotReturn]
         public static void Throw<E>(this object aCaller, LocString aMessage, Exception anInnerException, params object[] someVarArgs) where E : Exception, new()
         {
-            throw CreateException<E>(aCaller, aMessage, anInnerException, someVarArgs);
+            throw CreateException(aCaller, aMessage, anInnerException, someVarArgs);
         }
 
         /// <summary>
@@ -102,14 +102,14 @@ namespace DrabeTia.Core.Helpers
         [DoesNotReturn]
         public static TReturn Throw<E, TReturn>(this object aCaller, LocString aMessage, Exception anInnerException) where E : Exception, new()
         {
-            throw CreateException<E>(aCaller, aMessage, anInnerException);
+            throw CreateException(aCaller, aMessage, anInnerException);
         }
 
         [MethodImpl(MethodImplOptions.AggressiveInlining)]
         [DoesNotReturn]
         public static TReturn Throw<E, TReturn>(this object aCaller, LocString aMessage, Exception anInnerException, params object[] someVarArgs) where E : Exception, new()
         {
-            throw CreateException<E>(aCaller, aMessage, anInnerException, someVarArgs);
+            throw CreateException(aCaller, aMessage, anInnerException, someVarArgs);
         }
     }
 }
