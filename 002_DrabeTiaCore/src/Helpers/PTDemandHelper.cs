@@ -592,7 +592,7 @@ namespace DrabeTia.Core.Helpers
         {
             var filterview = FilteredViewToList(aFlatHierarchy.FilteredView);
             // If the item is missing, IndexOf gives -1, the backward scan does nothing, and the
-            // wrap with a lower bound of -1 reaches filterview[-1] and throws.
+            // wrap scans the whole list down to index 0.
             int indexOfCurrent = filterview.IndexOf(aCurrentItem);
             for (int i = indexOfCurrent - 1; i >= 0; i--)
             {
@@ -606,7 +606,7 @@ namespace DrabeTia.Core.Helpers
                 int count = filterview.Count;
                 // The wrap stops at the current index and includes it, matching the forward
                 // version.
-                for (int i = count - 1; i >= indexOfCurrent; i--)
+                for (int i = count - 1; i >= Math.Max(indexOfCurrent, 0); i--)
                 {
                     if (filterview[i] is T result)
                     {
