@@ -215,8 +215,8 @@ namespace DrabeTia.Core.Helpers
 
                 if (hasApplicableFunctionalDemandDocument && hasApplicablePriceList)
                 {
-                    totalFunctionalDemandWeight += _totalSetWeightDemands * (_totalSetWeightFunctionalDemands / (_totalSetWeightFunctionalDemands + _totalSetWeightPriceLists));
-                    totalPriceListWeight += _totalSetWeightDemands * (_totalSetWeightPriceLists / (_totalSetWeightFunctionalDemands + _totalSetWeightPriceLists));
+                    totalFunctionalDemandWeight += _totalSetWeightDemands * ShareOf(_totalSetWeightFunctionalDemands, _totalSetWeightPriceLists);
+                    totalPriceListWeight += _totalSetWeightDemands * ShareOf(_totalSetWeightPriceLists, _totalSetWeightFunctionalDemands);
                 }
                 else if (hasApplicableFunctionalDemandDocument && !hasApplicablePriceList)
                 {
@@ -237,14 +237,14 @@ namespace DrabeTia.Core.Helpers
             }
             else if (!hasApplicableFunctionalDemandDocument && hasApplicablePriceList)
             {
-                totalDemandAndPolicyWeight += (_totalSetWeightFunctionalDemands * (_totalSetWeightDemands / (_totalSetWeightDemands + _totalSetWeightPriceLists)));
+                totalDemandAndPolicyWeight += (_totalSetWeightFunctionalDemands * ShareOf(_totalSetWeightDemands, _totalSetWeightPriceLists));
                 totalFunctionalDemandWeight = 0;
-                totalPriceListWeight += (_totalSetWeightFunctionalDemands * (_totalSetWeightPriceLists / (_totalSetWeightDemands + _totalSetWeightPriceLists)));
+                totalPriceListWeight += (_totalSetWeightFunctionalDemands * ShareOf(_totalSetWeightPriceLists, _totalSetWeightDemands));
             }
             else if (hasApplicableFunctionalDemandDocument && !hasApplicablePriceList)
             {
-                totalDemandAndPolicyWeight += (_totalSetWeightPriceLists * (_totalSetWeightDemands / (_totalSetWeightDemands + _totalSetWeightFunctionalDemands)));
-                totalFunctionalDemandWeight += (_totalSetWeightPriceLists * (_totalSetWeightFunctionalDemands / (_totalSetWeightDemands + _totalSetWeightFunctionalDemands)));
+                totalDemandAndPolicyWeight += (_totalSetWeightPriceLists * ShareOf(_totalSetWeightDemands, _totalSetWeightFunctionalDemands));
+                totalFunctionalDemandWeight += (_totalSetWeightPriceLists * ShareOf(_totalSetWeightFunctionalDemands, _totalSetWeightDemands));
                 totalPriceListWeight = 0;
             }
 
@@ -253,6 +253,12 @@ namespace DrabeTia.Core.Helpers
             _totalSetWeightPriceLists = totalPriceListWeight;
 
             ValidateLockedWeights(applicableDemandAndPolicyDocuments, applicableFunctionalDemandDocuments, applicablePriceLists);
+        }
+
+        private static double ShareOf(double aPart, double anOther)
+        {
+            var sum = aPart + anOther;
+            return sum == 0 ? .5 : aPart / sum;
         }
 
         private bool AnyApplicableChildren<TObjectType>(IReadOnlyCollection<TObjectType> aList) where TObjectType : IPTModelBase

@@ -82,6 +82,23 @@ public class WeightsAndScoresTests
         Assert.Equal(supplier.Scores.TotalScore, new[] { locked, other }.Sum(d => supplier.Scores.SubScores[d.PTUniqueID].Score * d.Weight), 6);
     }
 
+    [Fact]
+    public void CalculateWeight_AllWeightOnDemandDocumentsButNoneInTheProject_FunctionalDemandsAndPriceListsShareIt()
+    {
+        var root = TestRoot.Instance;
+        var project = new Tender().Project;
+        var functionalDemands = root.PTBuilder.CreateInProject_FunctionalDemandDocument(ref project);
+        functionalDemands.ListData.Add(root.PTBuilder.CreateFunctionalDemand(ref project, "The chair is comfortable.", "A test seating."));
+        var priceList = root.PTBuilder.CreateInProject_PriceList(ref project);
+        root.PTBuilder.CreateInPriceList_PriceArticleInfo(ref project, ref priceList, "A1");
+        project.DocumentTypeWeightProportions = new() { TotalDemandDocumentsWeight = 1 };
+
+        new PTSummarizer(root).CalculateWeight(project);
+
+        Assert.Equal(0.5, functionalDemands.Weight, 6);
+        Assert.Equal(0.5, priceList.Weight, 6);
+    }
+
     [Theory]
     [InlineData(0.4, true)]   // the proportions sum to 0.9
     [InlineData(0.6, true)]   // to 1.1
