@@ -73,6 +73,10 @@ namespace DrabeTia.Core.Helpers
                         aValue = aValue.Replace(',', '.');
                         result = (T)Convert.ChangeType(aValue, typeof(T));
                     }
+                    else
+                    {
+                        throw;
+                    }
                 }
                 catch (Exception e)
                 {
