@@ -69,6 +69,8 @@ namespace DrabeTia.Core.Helpers
             _subSums.Clear();
             TotalExplicitWeightNormalized = 0;
             TotalOriginalWeight = 0;
+            TotalSum = 0;
+            TotalOriginalSum = 0;
             RebalancedWeight = 0;
             NormalizedWeight = 1;
             AllMandatoryDemandsMet = true;
@@ -242,7 +244,7 @@ namespace DrabeTia.Core.Helpers
                     {
                         // Implicit sections share the remaining 1 - explicit in proportion to
                         // their raw weight, measured against TotalOriginalWeight - k.
-                        NormalizedSectionWeight = tmpSummary.TotalOriginalWeight / (TotalOriginalWeight - k);
+                        NormalizedSectionWeight = TotalExplicitWeightNormalized < 1 ? tmpSummary.TotalOriginalWeight / (TotalOriginalWeight - k) : 0;
                         NormalizedSectionWeight *= (1 - TotalExplicitWeightNormalized);
                     }
                     else
