@@ -20,14 +20,14 @@ namespace DrabeTia.Core.Models
             public static class FileExtension
             {
                 // Demand
-                public const string ReadChapter = PTConstants.FileFilter.ExcelOnly;
+                public const string ReadChapter = PTConstants.FileExtension.Excel;
                 public const string ReadFunctionalDemandDocument = PTConstants.FileExtension.Excel;
                 public const string ReadDemandDocument = PTConstants.FileExtension.Word;
-                public const string ReadDemandDocumentNewVersion = PTConstants.FileFilter.ExcelOnly;
+                public const string ReadDemandDocumentNewVersion = PTConstants.FileExtension.Excel;
 
                 // Policy
                 public const string ReadPolicyDocument = PTConstants.FileExtension.Word;
-                public const string ReadPolicyDocumentNewVersion = PTConstants.FileFilter.ExcelOnly;
+                public const string ReadPolicyDocumentNewVersion = PTConstants.FileExtension.Excel;
 
                 // Price
                 public const string ReadPriceList = PTConstants.FileExtension.Excel;
