@@ -27,11 +27,11 @@ namespace DrabeTia.Core.Models
             if (Count == 0)
                 return;
 
-            // Copied before clearing. After the base's Reset event, a Remove event lists these
-            // items from index 0.
-            PTObservableCollection<T> oldItems = new PTObservableCollection<T>(this);
+            // Items are removed one at a time from the end, each raising a single-item Remove
+            // event, before the base's Reset event.
+            for (int i = Count - 1; i >= 0; i--)
+                RemoveItem(i);
             base.ClearItems();
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Remove, oldItems, 0));
         }
     }
 }

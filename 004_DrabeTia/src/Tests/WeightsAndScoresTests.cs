@@ -1,3 +1,4 @@
+using System.Collections.Specialized;
 using DrabeTia.Core;
 using DrabeTia.Core.Exceptions;
 using DrabeTia.Core.Helpers;
@@ -58,6 +59,28 @@ public class WeightsAndScoresTests
 
         Assert.Equal(1, revised.Scores.TotalScore, 6);
         Assert.True(revised.Scores.TotalScore > meets.Scores.TotalScore);
+    }
+
+    [Fact]
+    public void EvaluationForm_RevisionListCleared_RaisesOneRemovePerRevision()
+    {
+        // The evaluation forms clear their revision list when the supplier changes. A list that
+        // WPF binds accepts changes of one item only.
+        var revisions = new PTObservableCollection<string> { "Revision 1", "Revision 0" };
+        var removals = 0;
+        revisions.CollectionChanged += (_, anEvent) =>
+        {
+            if (anEvent.Action == NotifyCollectionChangedAction.Remove)
+            {
+                Assert.Single(anEvent.OldItems);
+                removals++;
+            }
+        };
+
+        revisions.Clear();
+
+        Assert.Equal(2, removals);
+        Assert.Empty(revisions);
     }
 
     [Fact]
