@@ -193,7 +193,8 @@ namespace DrabeTia.Core
                 },
                 Culture = CultureInfo.InvariantCulture,
                 // store objects' types in json. This allows different list items to be of different type
-                TypeNameHandling = TypeNameHandling.Objects
+                TypeNameHandling = TypeNameHandling.Objects,
+                SerializationBinder = new PTSerializationBinder ()
             };
             JsonSerializer = JsonSerializer.CreateDefault(jsonSettings);
             PTJsonConvert.DefaultSettings = jsonSettings;
@@ -205,6 +206,37 @@ namespace DrabeTia.Core
             // Therefore, we call them at the at the end and in the correct order. DataProtector's Init is dependent on LanguageManager's Init.
             LanguageManager?.Init(this);
             DataProtector.Init(this);
+        }
+
+        private sealed class PTSerializationBinder : DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = base.BindToType(assemblyName, typeName);
+                if (!IsAllowed(type))
+                    throw new JsonSerializationException($"Type '{typeName}' is not allowed.");
+                return type;
+            }
+
+            private static bool IsAllowed(Type aType)
+            {
+                if (aType.IsArray)
+                    return IsAllowed(aType.GetElementType());
+                if (aType.IsGenericType && !aType.IsGenericTypeDefinition)
+                {
+                    foreach (var argument in aType.GetGenericArguments())
+                        if (!IsAllowed(argument))
+                            return false;
+                    aType = aType.GetGenericTypeDefinition();
+                }
+                if (aType.IsPrimitive || aType.IsEnum || aType == typeof(string) || aType == typeof(decimal)
+                    || aType == typeof(DateTime) || aType == typeof(DateTimeOffset) || aType == typeof(TimeSpan)
+                    || aType == typeof(Guid) || aType == typeof(CultureInfo) || aType == typeof(Nullable<>) || aType.Assembly == typeof(Root).Assembly)
+                    return true;
+                var ns = aType.Namespace ?? string.Empty;
+                return ns == "DrabeTia" || ns.StartsWith("DrabeTia.", StringComparison.Ordinal)
+                       || ns == "System.Collections.Generic" || ns == "System.Collections.ObjectModel";
+            }
         }
 
         #endregion
