@@ -196,11 +196,12 @@ namespace DrabeTia.Core.ViewModels
                 if (!IsSaveDeferred && HasPendingChanges)
                 {
                     // since the app settings are a pure disconnected file, we can directly save.
+                    HasPendingChanges = false;
                     var saveResult = await GetRoot().IOManager.TrySaveAppSettingsAsync(AppSettings);
-                    if (saveResult == SaveResult.Success)
+                    if (saveResult != SaveResult.Success)
                     {
-                        // saving successful
-                        HasPendingChanges = false;
+                        // saving failed
+                        HasPendingChanges = true;
                     }
                 }
             }
