@@ -207,10 +207,9 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 			var selectedIndex = 0;
 			if (_currentSupplierResponses?.LatestRevision != null)
 			{
-				// The stored index is applied to the list sorted by points, while saving and
-				// comparison use the index in RequirementLevels; the two agree only when
-				// RequirementLevels is already in ascending points order.
-				selectedIndex = _currentSupplierResponses.LatestRevision.ComplianceIndex;
+				// The stored index refers to RequirementLevels, so it is mapped to the position
+				// of that level in the list sorted by points.
+				selectedIndex = _demand.RequirementLevels.OrderBy(rl => rl.Points).ToList().IndexOf(_demand.RequirementLevels.ElementAtOrDefault(_currentSupplierResponses.LatestRevision.ComplianceIndex));
 			}
 
 			var sortedLevels = _demand.RequirementLevels.OrderBy(rl => rl.Points);
@@ -345,8 +344,8 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 		{
 			get
 			{
-				// Without a response list nothing can be saved, so nothing counts as pending.
-				if (CurrentSupplierResponses == null)
+				// Without a response list or latest revision nothing can be saved, so nothing counts as pending.
+				if (CurrentSupplierResponses?.LatestRevision == null)
 				{
 					return false;
 				}
