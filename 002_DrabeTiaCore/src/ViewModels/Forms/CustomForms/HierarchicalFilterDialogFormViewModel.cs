@@ -137,7 +137,7 @@ namespace DrabeTia.Core.ViewModels.Forms.CustomForms {
         
         private void ToggleAllSelectionAction() {
             ToggleAllSelections(Items, !AreAllSelected);
-            SaveCommand.OnCanExecuteChanged();
+            InvalidateAreAllSelected();
         }
 
         private void ToggleAllSelections(PTObservableCollection<PTFilterToggleViewModel> someFilterItems, 
