@@ -427,6 +427,7 @@ namespace DrabeTia.Core.ViewModels
 
                 if (aResult)
                 {
+                    CurrentProject.InvalidateSaveState();
                     // A failure on one node throws out of the loop and leaves the remaining nodes
                     // undeleted.
                     foreach (var node in somePTViewModels)
