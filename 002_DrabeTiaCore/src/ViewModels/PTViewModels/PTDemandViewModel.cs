@@ -298,6 +298,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
             // expects the comma-separated text.
             _demand.AttachmentsToTenders = anotherDemand.AttachmentsToTenders;
             NotifyPropertyChanged(nameof(AttachmentsToTenders));
+            InvalidateSaveState();
             IsApplicable = anotherDemand.IsApplicable;
             Paragraph = anotherDemand.Paragraph;
         }
