@@ -79,12 +79,12 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
             {
                 // Handlers are detached from the current items before the model is swapped, so old
                 // item view models no longer raise DCN_IsEvaluationDone on this document. The
-                // setter does not clear Items, so new item view models are appended to any that
-                // remain.
+                // setter then clears Items, so only item view models of the new model are shown.
                 foreach (PTViewModelBase arcViewModel in Items)
                 {
                     arcViewModel.PropertyChanged -= OnItemPropertyChanged;
                 }
+                Items.Clear();
 
                 SetProperty(ref _priceList, value);
 
