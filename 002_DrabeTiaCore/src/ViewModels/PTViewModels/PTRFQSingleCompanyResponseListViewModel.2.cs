@@ -128,8 +128,25 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
             // attached twice to this child.
             aChildNode.PropertyChanged += OnResponsePropertyChanged;
 
+            var olderRevisionNumber = LatestRevision?.RevisionNumber ?? -1;
             listData.Insert(0, aChildNode.GetDataModel());
             Items.Insert(0, aChildNode);
+            InsertNewestRevisionProxies((TResponse)aChildNode, olderRevisionNumber);
+        }
+
+        private void InsertNewestRevisionProxies(TResponse aResponseViewModel, int anOlderRevisionNumber)
+        {
+            // Inserting in ascending order at the front keeps the proxy list newest first.
+            for (var revisionNumber = anOlderRevisionNumber + 1;
+                revisionNumber <= aResponseViewModel.RevisionNumber;
+                revisionNumber++)
+            {
+                var proxy = new TProxy();
+                ((PTRFQResponseRevisionProxy)proxy).Initialize(
+                    (PTRFQResponseViewModel)aResponseViewModel, revisionNumber);
+
+                ResponseRevisions.Insert(0, proxy);
+            }
         }
 
         protected override void OnItemsCollectionChanged(object aSender, NotifyCollectionChangedEventArgs anEvent)
@@ -177,7 +194,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                 ResponseRevisions.RemoveAt(0);
             }
 
-            var totalCount = _companyResponseList.Count;
+            var totalCount = _companyResponseList?.Count ?? 0;
 
             // For the last index, idx + 1 reaches past the end; the proxy code expects a null
             // older response there and then counts down to revision 0.
