@@ -54,7 +54,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
 					}
 					else if (Parent is PTViewModelBase parentViewModel)
 					{
-						// Level is never cleared, so a moved node keeps its old cached depth.
+						// Level is cleared together with the section when the parent changes.
 						_level = parentViewModel.Level + 1;
 					}
 					else
@@ -227,6 +227,8 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
 		private void InvalidateSection()
 		{
 			_section = null;
+			_level = -1;
+			NotifyPropertyChanged(nameof(Level));
 			NotifyPropertyChanged(nameof(Section));
 			NotifyPropertyChanged(nameof(SectionOrderNo));
 			// Raising "ItemsHierarchy" makes this node's own children invalidate their sections
