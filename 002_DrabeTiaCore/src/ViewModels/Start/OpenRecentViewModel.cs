@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows;
 using System.Windows.Data;
@@ -87,14 +88,14 @@ public class OpenRecentViewModel : LocalizedViewModel
 				return null;
 			}
 
-			// The index counts positions in the unfiltered list, not in the filtered view;
+			// The index counts positions in the filtered view, not in the unfiltered list;
 			// out-of-range values give null.
 			if (_selectedIndex < 0 || _selectedIndex >= Projects.Count)
 			{
 				return null;
 			}
 
-			return Projects[_selectedIndex];
+			return FilteredProjects.Cast<ProjectItemViewModel>().ElementAtOrDefault(_selectedIndex);
 		}
 	}
 
