@@ -71,7 +71,7 @@ public static class CPI_20100601_3011
             ActiveCode = "C   ",
             TargetQuantity = 10000
         };
-        PTBuilderOld.AddToPriceList(ref priceList, articleInfo1.ShortDescription, articleInfo);
+        PTBuilderOld.AddToPriceList(ref priceList, articleInfo1.ShortDescription, articleInfo1);
 
         return priceList;
     }
