@@ -9,9 +9,9 @@ namespace DrabeTia.Testdata
         {
             get
             {
-                // The instance is created lazily without a lock, so callers that reach this first
-                // from several threads at once could each create one.
-                if (_instance == null) { _instance = new(); }
+                // The instance is created lazily and published atomically, so callers that reach this first
+                // from several threads at once all get the same one.
+                if (_instance == null) { System.Threading.Interlocked.CompareExchange(ref _instance, new RootInitLock(), null); }
                 return _instance._lockObject;
             }
         }
