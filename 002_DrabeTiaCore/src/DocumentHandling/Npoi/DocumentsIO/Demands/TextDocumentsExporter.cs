@@ -75,9 +75,15 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
             }
             else
             {
-                // The mandatory columns are added to the list the caller passed in, so that list
-                // is changed. Passing the same list twice would repeat the columns.
-                someColumnTitles.AddRange(_constants.GetAllMandatoryTableColumnTitles());
+                // The missing mandatory columns are added to the list the caller passed in, so that
+                // list is changed.
+                foreach (LocString mandatoryTitle in _constants.GetAllMandatoryTableColumnTitles())
+                {
+                    if (!someColumnTitles.Contains(mandatoryTitle))
+                    {
+                        someColumnTitles.Add(mandatoryTitle);
+                    }
+                }
             }
 
             InsertData(in project, ref configModel, ref aSheet, in documentTitle, in someColumnTitles, in aRootContainer);
