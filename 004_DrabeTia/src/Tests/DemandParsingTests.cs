@@ -8,7 +8,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// How shall/should sentences of an imported document become demands (J12). NpoiWordReader and
+/// How shall/should sentences of an imported document become demands. NpoiWordReader and
 /// PdfPigReader take the project and phrase view models, which need WPF, so the test runs the
 /// steps they run for each paragraph: split into sentences, search each selected phrase as a whole
 /// word, and create a demand of the phrase's default type.

@@ -8,7 +8,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// The string table and the embedded template workbook, through the exports that read them (J17).
+/// The string table and the embedded template workbook, through the exports that read them.
 /// </summary>
 public class DocumentTemplateTests
 {

@@ -12,7 +12,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// Import of a functional demand workbook (J15) in the layout of the functional demand template.
+/// Import of a functional demand workbook in the layout of the functional demand template.
 /// The project view model builds phrase group view models, which need WPF, so the test hands
 /// IOHandler a project view model that holds only the project and its items, which is all that
 /// the template export and the import read of it.

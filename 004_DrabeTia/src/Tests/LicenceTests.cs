@@ -7,7 +7,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// The licence check that gates the main jobs (J8) refuses what it must. The activation dialog and
+/// The licence check that gates the main jobs refuses what it must. The activation dialog and
 /// the machine fingerprint need Windows, so the tests call PTLicenseHelper and PTLicenseData, which
 /// the dialog and every gated job call. No key or activation code that passes the check is made.
 /// </summary>

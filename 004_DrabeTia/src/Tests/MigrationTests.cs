@@ -5,7 +5,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// Migration of saved project JSON by PTProcurementProjectMigrationManager (J22).
+/// Migration of saved project JSON by PTProcurementProjectMigrationManager.
 /// </summary>
 public class MigrationTests
 {

@@ -8,7 +8,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// Create, save, save as and open a project file (J1, J2, J4, J5). The start and main window view
+/// Create, save, save as and open a project file. The start and main window view
 /// models that run these jobs need WPF, so the tests call what they call: PTBuilder and the
 /// program's project file manager.
 /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// Import of a supplier's filled-in RFQ workbook (J20). The program exports the workbook from the
+/// Import of a supplier's filled-in RFQ workbook. The program exports the workbook from the
 /// project view models, which need WPF, so the tests start at the core classes behind it: they
 /// write the workbook a supplier returns, in the layout the exporters write, and import it
 /// through IOHandler as the program does.

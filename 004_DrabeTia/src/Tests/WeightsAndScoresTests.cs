@@ -9,10 +9,10 @@ using Xunit;
 namespace DrabeTia.Tests;
 
 /// <summary>
-/// Weights and scores (J18), and an evaluation saved on a response with the scores that follow
-/// (J21). The weight and summarize commands and the evaluation form are view models that need
-/// WPF, so the tests start at the core classes behind them: PTSummarizer on the project model,
-/// and the response model that the evaluation form writes.
+/// Weights and scores, and an evaluation saved on a response with the scores that follow. The
+/// weight and summarize commands and the evaluation form are view models that need WPF, so the
+/// tests start at the core classes behind them: PTSummarizer on the project model, and the
+/// response model that the evaluation form writes.
 /// </summary>
 public class WeightsAndScoresTests
 {
