@@ -120,11 +120,11 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.TendersIO.ContactInfo
 
             // The formula uses Excel's 1-based notation. C15 is column index 2 and row index 14.
             // With no sheet name, the reference resolves on the sheet holding the formula.
-            const int projectNameCellEditableIndexInSheet1 = 15;
+            const int companyNameCellEditableIndexInSheet1 = 15;
             string localizedText = Root.LanguageManager.Resolve(LocStrings.RFQ_FirstPage_Header);
             // The result is the localized header followed by a space and the referenced cell's
             // text, so the title follows later edits to that cell.
-            string concatFormula = $"CONCATENATE(\"{localizedText} \",C{projectNameCellEditableIndexInSheet1})";
+            string concatFormula = $"CONCATENATE(\"{localizedText} \",C{companyNameCellEditableIndexInSheet1})";
             titleCell.SetCellFormula(concatFormula);
 
             titleCell.CellStyle = _excelStyles.ProcurementTitleCellStyle;
