@@ -142,8 +142,7 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                 revisionNumber++)
             {
                 var proxy = new TProxy();
-                ((PTRFQResponseRevisionProxy)proxy).Initialize(
-                    (PTRFQResponseViewModel)aResponseViewModel, revisionNumber);
+                proxy.Initialize(aResponseViewModel, revisionNumber);
 
                 ResponseRevisions.Insert(0, proxy);
             }
@@ -222,11 +221,10 @@ namespace DrabeTia.Core.ViewModels.PTViewModels
                 revisionNumber > olderRevisionNumber;
                 revisionNumber--)
             {
-                var response = new TProxy();
-                ((PTRFQResponseRevisionProxy)response).Initialize(
-                    (PTRFQResponseViewModel)aResponseViewModel, revisionNumber);
+                var proxy = new TProxy();
+                proxy.Initialize(aResponseViewModel, revisionNumber);
 
-                ResponseRevisions.Add(response);
+                ResponseRevisions.Add(proxy);
             }
         }
 
