@@ -122,21 +122,21 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists
 
         private string GetTitleFromArticleInfo(PTPriceArticleInfoModel anArticleInfo)
         {
-            string TT = "[---]";
+            string title = "[---]";
 
             if (string.IsNullOrWhiteSpace(anArticleInfo.Description))
             {
                 if (!string.IsNullOrWhiteSpace(anArticleInfo.ArticleNumber))
                 {
-                    TT = anArticleInfo.ArticleNumber;
+                    title = anArticleInfo.ArticleNumber;
                 }
             }
             else
             {
-                TT = anArticleInfo.Description;
+                title = anArticleInfo.Description;
             }
 
-            return TT;
+            return title;
         }
 
         private PTPriceArticleInfoModel SetAllArticleInfo(IRow aRow, int aRowNo)
