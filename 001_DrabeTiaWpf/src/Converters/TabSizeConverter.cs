@@ -12,7 +12,7 @@ namespace DrabeTia.Wpf.Converters
 		public object Convert(object[] someValues, Type aTargetType, object aParameter, System.Globalization.CultureInfo aCultureInfo)
 		{
 			var tabControl = someValues[0] as TabControl;
-			var size = tabControl.ActualWidth / tabControl.Items.Count;
+			var size = tabControl != null ? tabControl.ActualWidth / tabControl.Items.Count : 0;
 			// Widths of one pixel or less collapse to zero. For example, 3 px across 4 tabs gives
 			// 0.75, so 0 is returned.
 			return size <= 1 ? 0 : size;
