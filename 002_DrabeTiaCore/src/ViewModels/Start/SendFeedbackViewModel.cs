@@ -43,7 +43,7 @@ public class SendFeedbackViewModel : LocalizedViewModel
         // The link is built here rather than in the constructor because GetRoot() needs the view
         // model to be attached to a window first.
         SendFeedbackLink = @"<Hyperlink Command=""{Binding NavigateToFeedbackUrlCommand}"">" +
-                           root.ApplicationViewModel.AppSettings.SendFeedbackUrl + "</Hyperlink>";
+                           System.Security.SecurityElement.Escape(root.ApplicationViewModel.AppSettings.SendFeedbackUrl) + "</Hyperlink>";
         
         // Raised by hand because SendFeedbackLink has a private setter with no change
         // notification.
