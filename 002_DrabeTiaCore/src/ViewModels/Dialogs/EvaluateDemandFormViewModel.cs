@@ -237,15 +237,14 @@ namespace DrabeTia.Core.ViewModels.Dialogs
 		{
 			get
 			{
-				// With no supplier selected there is nothing to compare, so the form never reports
-				// changes and Save stays disabled.
-				if (CurrentSupplierResponses == null) return false;
+				// With no supplier selected or no latest revision there is nothing to compare, so the
+				// form never reports changes and Save stays disabled.
+				if (CurrentSupplierResponses?.LatestRevision == null) return false;
 
 				RadioButtonFieldViewModel selectedCompliance = ComplianceList.FirstOrDefault(c => c.Value);
 				// -1 stands for no selection, the same value SaveResponse writes when no radio
 				// button is checked.
 				int selectedComplianceIndex = selectedCompliance == null ? -1 : (int)selectedCompliance.Data;
-				// Assumes the response list has a latest revision; a list without one throws here.
 				// Texts are compared with IsTantamount rather than plain equality.
 				bool hasPendingChanges = this.IsMarkedAsDone.Value != _currentSupplierResponses.LatestRevision.IsEvaluationDone
 							|| selectedComplianceIndex != _currentSupplierResponses.LatestRevision.ComplianceIndex
