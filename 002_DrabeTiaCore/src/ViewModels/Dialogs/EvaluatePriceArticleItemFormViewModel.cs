@@ -116,9 +116,9 @@ namespace DrabeTia.Core.ViewModels.Dialogs
         {
             get
             {
-                // With no supplier response list there is nothing to edit or save, so no change is
-                // ever reported.
-                if (CurrentSupplierResponses == null)
+                // With no supplier response list or no latest revision there is nothing to edit or
+                // save, so no change is ever reported.
+                if (CurrentSupplierResponses == null || LatestRevision == null)
                 {
                     return false;
                 }
