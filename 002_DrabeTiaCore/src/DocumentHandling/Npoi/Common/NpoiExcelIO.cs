@@ -157,6 +157,21 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.Common
 
         protected void SetTabColor(ref ISheet aSheet, Color aTabColor) => ((XSSFSheet)aSheet).TabColor = new XSSFColor(new byte[] { aTabColor.R, aTabColor.G, aTabColor.B });
 
+        /// <summary>
+        /// Appends to the caller's list each title that it does not hold yet, so a title never
+        /// stands twice.
+        /// </summary>
+        protected static void AddMissingColumnTitles(List<LocString> someColumnTitles, List<LocString> someTitles)
+        {
+            foreach (LocString title in someTitles)
+            {
+                if (!someColumnTitles.Contains(title))
+                {
+                    someColumnTitles.Add(title);
+                }
+            }
+        }
+
         protected ICell CreateHeaderCell(ref ISheet aSheet, in IRow aRow, in int aColumnIndex, ICellStyle aCellStyle, in string aTitle, in int aTargetColumnWidth)
         {
             var cell = aRow.CreateCell(aColumnIndex, aTitle, aCellStyle);

@@ -77,13 +77,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.Demands
             {
                 // The missing mandatory columns are added to the list the caller passed in, so that
                 // list is changed.
-                foreach (LocString mandatoryTitle in _constants.GetAllMandatoryTableColumnTitles())
-                {
-                    if (!someColumnTitles.Contains(mandatoryTitle))
-                    {
-                        someColumnTitles.Add(mandatoryTitle);
-                    }
-                }
+                AddMissingColumnTitles(someColumnTitles, _constants.GetAllMandatoryTableColumnTitles());
             }
 
             InsertData(in project, ref configModel, ref aSheet, in documentTitle, in someColumnTitles, in aRootContainer);

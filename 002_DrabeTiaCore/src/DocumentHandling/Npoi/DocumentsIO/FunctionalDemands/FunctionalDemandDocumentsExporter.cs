@@ -57,13 +57,7 @@ public sealed class FunctionalDemandDocumentsExporter : NpoiExcelIO
         {
             // This appends to the caller's list, so the caller's list also gains the missing mandatory
             // columns. They land after the requested ones and are hidden later in InsertHeaders.
-            foreach (LocString mandatoryTitle in _constants.GetAllMandatoryTableColumnTitles())
-            {
-                if (!someColumnTitles.Contains(mandatoryTitle))
-                {
-                    someColumnTitles.Add(mandatoryTitle);
-                }
-            }
+            AddMissingColumnTitles(someColumnTitles, _constants.GetAllMandatoryTableColumnTitles());
         }
 
         InsertData(ref configModel, ref aSheet, aFunctionalDemandDocument.Title, in someColumnTitles, in aFunctionalDemandDocument);

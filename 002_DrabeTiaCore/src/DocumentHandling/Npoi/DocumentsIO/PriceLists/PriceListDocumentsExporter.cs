@@ -44,11 +44,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.DocumentsIO.PriceLists {
                 someColumnTitles = _constants.GetAllTableColumnTitles();
             }
             else {
-                foreach (var vMandatoryTitle in _constants.GetAllMandatoryTableColumnTitles()) {
-                    if (!someColumnTitles.Contains(vMandatoryTitle)) {
-                        someColumnTitles.Add(vMandatoryTitle);
-                    }
-                }
+                AddMissingColumnTitles(someColumnTitles, _constants.GetAllMandatoryTableColumnTitles());
             }
             
             // Data rows are written before the headers, so the header and title rows must already
