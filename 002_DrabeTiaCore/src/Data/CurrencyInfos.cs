@@ -309,12 +309,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Armenia (AMD)
         /// </summary>
-        public sealed class AMD() : CurrencyInfo("Armenian Dram", NameLocalized, "AMD", "֏", 41, Culture)
+        public sealed class AMD() : CurrencyInfo("Armenian Dram", NameLocalized, "AMD", "֏", 51, Culture)
         {
             public const string Name = "Armenian Dram";
             public const string Code = "AMD";
             public const string Symbol = "֏"; // &#1423;
-            public const int Number = 41;
+            public const int Number = 51;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_AMD;
             public static CultureInfo Culture { get; } = new("hy-AM");
@@ -337,7 +337,7 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Argentina (ARS)
         /// </summary>
-        public sealed class ARS() : CurrencyInfo("Argentine Peso", NameLocalized, "ARS", "$", 26, Culture)
+        public sealed class ARS() : CurrencyInfo("Argentine Peso", NameLocalized, "ARS", "$", 32, Culture)
         {
             public const string Name = "Argentine Peso";
             public const string Code = "ARS";
@@ -346,7 +346,7 @@ namespace DrabeTia.Core.Data
             /// tells them apart.
             /// </summary>
             public const string Symbol = "$";
-            public const int Number = 26;
+            public const int Number = 32;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_ARS;
             public static CultureInfo Culture { get; } = new("es-AR");
@@ -355,12 +355,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Australia (AUD)
         /// </summary>
-        public sealed class AUD() : CurrencyInfo("Australian Dollar", NameLocalized, "AUD", "$", 30, Culture)
+        public sealed class AUD() : CurrencyInfo("Australian Dollar", NameLocalized, "AUD", "$", 36, Culture)
         {
             public const string Name = "Australian Dollar";
             public const string Code = "AUD";
             public const string Symbol = "$";
-            public const int Number = 30;
+            public const int Number = 36;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_AUD;
             public static CultureInfo Culture { get; } = new("en-AU");
@@ -391,7 +391,7 @@ namespace DrabeTia.Core.Data
             public const int Number = 944;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_AZN;
-            public static CultureInfo Culture { get; } = new("Lt-az-AZ");
+            public static CultureInfo Culture { get; } = new("az-Latn-AZ");
         }
 
         /// <summary>
@@ -411,12 +411,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Barbados (BBD)
         /// </summary>
-        public sealed class BBD() : CurrencyInfo("Barbadian Dollar", NameLocalized, "BBD", "$", 42, Culture)
+        public sealed class BBD() : CurrencyInfo("Barbadian Dollar", NameLocalized, "BBD", "$", 52, Culture)
         {
             public const string Name = "Barbadian Dollar";
             public const string Code = "BBD";
             public const string Symbol = "$";
-            public const int Number = 42;
+            public const int Number = 52;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_BBD;
             public static CultureInfo Culture { get; } = new("en-BB");
@@ -425,12 +425,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Bangladesh (BDT)
         /// </summary>
-        public sealed class BDT() : CurrencyInfo("Bangladeshi Taka", NameLocalized, "BDT", "Tk", 40, Culture)
+        public sealed class BDT() : CurrencyInfo("Bangladeshi Taka", NameLocalized, "BDT", "Tk", 50, Culture)
         {
             public const string Name = "Bangladeshi Taka";
             public const string Code = "BDT";
             public const string Symbol = "Tk";
-            public const int Number = 40;
+            public const int Number = 50;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_BDT;
             public static CultureInfo Culture { get; } = new("bn-BD");
@@ -467,12 +467,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Bermuda (BMD)
         /// </summary>
-        public sealed class BMD() : CurrencyInfo("Bermudian Dollar", NameLocalized, "BMD", "$", 48, Culture)
+        public sealed class BMD() : CurrencyInfo("Bermudian Dollar", NameLocalized, "BMD", "$", 60, Culture)
         {
             public const string Name = "Bermudian Dollar";
             public const string Code = "BMD";
             public const string Symbol = "$";
-            public const int Number = 48;
+            public const int Number = 60;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_BMD;
             public static CultureInfo Culture { get; } = new("en-BM");
@@ -541,12 +541,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Bahamas (BSD)
         /// </summary>
-        public sealed class BSD() : CurrencyInfo("Bahamian Dollar", NameLocalized, "BSD", "$", 36, Culture)
+        public sealed class BSD() : CurrencyInfo("Bahamian Dollar", NameLocalized, "BSD", "$", 44, Culture)
         {
             public const string Name = "Bahamian Dollar";
             public const string Code = "BSD";
             public const string Symbol = "$";
-            public const int Number = 36;
+            public const int Number = 44;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_BSD;
             public static CultureInfo Culture { get; } = new("en-BS");
@@ -555,12 +555,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Bhutan (BTN)
         /// </summary>
-        public sealed class BTN() : CurrencyInfo("Bhutanese Ngultrum", NameLocalized, "BTN", "Nu.", 52, Culture)
+        public sealed class BTN() : CurrencyInfo("Bhutanese Ngultrum", NameLocalized, "BTN", "Nu.", 64, Culture)
         {
             public const string Name = "Bhutanese Ngultrum";
             public const string Code = "BTN";
             public const string Symbol = "Nu.";
-            public const int Number = 52;
+            public const int Number = 64;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_BTN;
             public static CultureInfo Culture { get; } = new("dz-BT");
@@ -569,12 +569,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Botswana (BWP)
         /// </summary>
-        public sealed class BWP() : CurrencyInfo("Botswana Pula", NameLocalized, "BWP", "P", 58, Culture)
+        public sealed class BWP() : CurrencyInfo("Botswana Pula", NameLocalized, "BWP", "P", 72, Culture)
         {
             public const string Name = "Botswana Pula";
             public const string Code = "BWP";
             public const string Symbol = "P";
-            public const int Number = 58;
+            public const int Number = 72;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_BWP;
             public static CultureInfo Culture { get; } = new("en-BW");
@@ -861,12 +861,12 @@ namespace DrabeTia.Core.Data
         /// <summary>
         /// Algeria (DZD)
         /// </summary>
-        public sealed class DZD() : CurrencyInfo("Algerian Dinar", NameLocalized, "DZD", "DA", 10, Culture)
+        public sealed class DZD() : CurrencyInfo("Algerian Dinar", NameLocalized, "DZD", "DA", 12, Culture)
         {
             public const string Name = "Algerian Dinar";
             public const string Code = "DZD";
             public const string Symbol = "DA";
-            public const int Number = 10;
+            public const int Number = 12;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_DZD;
             public static CultureInfo Culture { get; } = new("ar-DZ");
@@ -1247,7 +1247,7 @@ namespace DrabeTia.Core.Data
             public const int Number = 392;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_JPY;
-            public static CultureInfo Culture { get; } = new("jp-JP");
+            public static CultureInfo Culture { get; } = new("ja-JP");
         }
 
         /// <summary>
@@ -1317,7 +1317,7 @@ namespace DrabeTia.Core.Data
             public const int Number = 408;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_KPW;
-            public static CultureInfo Culture { get; } = new("kr-KP");
+            public static CultureInfo Culture { get; } = new("ko-KP");
         }
 
         /// <summary>
@@ -1331,7 +1331,7 @@ namespace DrabeTia.Core.Data
             public const int Number = 410;
 
             public static LocString NameLocalized { get; } = LocStrings.Currency_KRW;
-            public static CultureInfo Culture { get; } = new("kr-KR");
+            public static CultureInfo Culture { get; } = new("ko-KR");
         }
 
         /// <summary>
