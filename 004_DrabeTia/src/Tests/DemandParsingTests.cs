@@ -42,6 +42,10 @@ public class DemandParsingTests
         var demands = document.ListData.Cast<PTDemandModel>().ToList();
         Assert.Equal(new[] { "The supplier shall deliver within 30 days.", "Packaging should be recyclable.", "Dr. Smith must sign." }, demands.Select(d => d.Title));
         Assert.Equal(new[] { true, false, true }, demands.Select(d => d.DemandAndComplianceType.IsMandatory));
+
+        // A period inside closing quotes ends its sentence; a dotted initialism does not.
+        Assert.Equal(new[] { "The label shall read \"Fragile\".", "The U.S. office should approve it." },
+            SentenceExtractor.SplitIntoSentences("The label shall read \"Fragile.\" The U.S. office should approve it."));
     }
 
     [Fact]

@@ -37,10 +37,6 @@ namespace DrabeTia.Core.DocumentHandling.LanguageProcessing
 
             if (text.Contains("...")) text = text.Replace("...", "<prd><prd><prd>");
 
-            // A period directly followed by a non-space character, as in decimals or file names,
-            // never ends a sentence.
-            text = new Regex(@"\.(?=\S)").Replace(text, "<prd>");
-
             text = new Regex(@"\s" + alphabeticChar + "[.] ").Replace(text, " $1<prd> ");
             text = new Regex(abbreviationListTwoUpperChars + " " + abbreviationListNonCloseSentence).Replace(text, "$1<stop> $2");
             text = new Regex(alphabeticChar + "[.]" + alphabeticChar + "[.]" + alphabeticChar + "[.]").Replace(text, "$1<prd>$2<prd>$3<prd>");
@@ -55,6 +51,10 @@ namespace DrabeTia.Core.DocumentHandling.LanguageProcessing
             if (text.Contains("\"")) text = text.Replace(".\"", "\".");
             if (text.Contains("!")) text = text.Replace("!\"", "\"!");
             if (text.Contains("?")) text = text.Replace("?\"", "\"?");
+
+            // A period directly followed by a non-space character, as in decimals or file names,
+            // never ends a sentence.
+            text = new Regex(@"\.(?=\S)").Replace(text, "<prd>");
 
             text = text.Replace(".", ".<stop>");
             text = text.Replace("?", "?<stop>");
