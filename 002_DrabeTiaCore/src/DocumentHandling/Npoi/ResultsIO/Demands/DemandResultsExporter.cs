@@ -236,7 +236,7 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.Demands
                         // The index is used as a position into ComplianceOptions, so it must lie
                         // inside that list.
                         KeyValuePair<string, int> rfqOption = aDemandItem.ComplianceOptions[singleCompanyResponses.ComplianceIndex];
-                        supplierResponseCell.CellStyle = GetComplianceCellStyle(rfqOption.Key);
+                        supplierResponseCell.CellStyle = GetComplianceCellStyle(rfqOption.Key, aCulture);
                         supplierResponseCell.SetCellValue(rfqOption.Key);
                     }
                 }
@@ -248,24 +248,25 @@ namespace DrabeTia.Core.DocumentHandling.Npoi.ResultsIO.Demands
         }
 
         /// <summary>
-        /// Matches the option text against the current UI language strings. Text in any other
-        /// language, or text that differs in any way, throws instead of returning a style.
+        /// Matches the option text against the strings of the document's culture, the language
+        /// the options were written in. Text that differs in any way throws instead of returning
+        /// a style.
         /// </summary>
-        private XSSFCellStyle GetComplianceCellStyle(string aValue)
+        private XSSFCellStyle GetComplianceCellStyle(string aValue, CultureInfo aCulture)
         {
-            if (aValue.Equals(Root.LanguageManager.Resolve(LocStrings.TenderEvaluation_TableOption_None)))
+            if (aValue.Equals(Root.LanguageManager.Resolve(aCulture, LocStrings.TenderEvaluation_TableOption_None)))
             {
                 return _excelStyles.SupplierResponseNonCompliantCellStyle;
             }
-            else if (aValue.Equals(Root.LanguageManager.Resolve(LocStrings.TenderEvaluation_TableOption_Mainly)))
+            else if (aValue.Equals(Root.LanguageManager.Resolve(aCulture, LocStrings.TenderEvaluation_TableOption_Mainly)))
             {
                 return _excelStyles.SupplierResponseMainlyCompliantCellStyle;
             }
-            else if (aValue.Equals(Root.LanguageManager.Resolve(LocStrings.TenderEvaluation_TableOption_Partly)))
+            else if (aValue.Equals(Root.LanguageManager.Resolve(aCulture, LocStrings.TenderEvaluation_TableOption_Partly)))
             {
                 return _excelStyles.SupplierResponsePartlyCompliantCellStyle;
             }
-            else if (aValue.Equals(Root.LanguageManager.Resolve(LocStrings.TenderEvaluation_TableOption_Fully)))
+            else if (aValue.Equals(Root.LanguageManager.Resolve(aCulture, LocStrings.TenderEvaluation_TableOption_Fully)))
             {
                 return _excelStyles.SupplierResponseFullyCompliantCellStyle;
             }
